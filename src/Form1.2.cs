@@ -230,6 +230,12 @@ namespace EtcConfig
                                 {
                                         return;
                                 }
+                                // 工作线程写日志框时转到界面线程：Mono 下在工作线程滚动日志框会与界面线程抢 X 事件而卡死
+                                if (richTextBox.InvokeRequired)
+                                {
+                                        richTextBox.BeginInvoke(new Action<string>(Accordtxt), str);
+                                        return;
+                                }
                                 // objrichbox serialises appends from the display thread and any
                                 // direct callers.
                                 lock (objrichbox)

@@ -2,7 +2,6 @@ using System;
 using System.IO.Ports;
 using System.Text;
 using System.Windows.Forms;
-using com.fendaro.ConnectPSAM;
 using CCWin;
 using System.Net.Sockets;
 using System.Net.NetworkInformation;

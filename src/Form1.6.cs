@@ -698,9 +698,9 @@ namespace EtcConfig
                 { 
                     "MAC","SN","发射功率","接收功率","不连续交易时间","信道号","交易参数","4G端口","4G域名","4G激活状态"
                 };
-                for (int i = 1; i < tem.Length; i++)
+                for (int i = 1; i <= tem.Length; i++)
                 {
-                    CheckInfo[i, 0] = tem[i];
+                    CheckInfo[i, 0] = tem[i - 1];
                 }
                 
                 int checknum = 1;
@@ -1014,7 +1014,7 @@ namespace EtcConfig
                 Accordtxt("参数匹配测试结束，正在生成Excel...");
 
                 // 把数据填入Listview
-                DataGroup.listViewSave(CheckListView, CheckInfo, (tem.Length));
+                DataGroup.listViewSave(CheckListView, CheckInfo, (tem.Length + 1));
 
                 //然后把ListView数据生成Excel
                 bool flag = DataGroup.ListViewItemToCsv(CheckListView);

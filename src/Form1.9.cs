@@ -1,6 +1,5 @@
 using CCWin;
 using CCWin.SkinControl;
-using CCWin.SkinClass;
 using System.Threading;
 using System.Net.Sockets;
 using System.Collections.Concurrent;
