@@ -104,6 +104,8 @@ namespace EtcConfig.Tests
             Rig.Click("Btn_SetIP");
             Thread.Sleep(300);
             Assert.Equal(sent, Rig.Device.Received.Count);
+            Rig.Device.Ip = new byte[] { 127, 0, 0, 1 };
+            Rig.Device.Gw = new byte[] { 127, 0, 0, 1 };
         }
 
         [Fact]
@@ -230,6 +232,7 @@ namespace EtcConfig.Tests
         public void Job11_FirmwareUpdate()
         {
             Rig.Connect();
+            Rig.Device.Ip = new byte[] { 127, 0, 0, 1 };
             byte[] image = Enumerable.Range(0, 1000).Select(i => (byte)i).ToArray();
             image[0] = 9;
             image[1] = 8;
@@ -294,7 +297,11 @@ namespace EtcConfig.Tests
             Rig.ChooseFile(Path.Combine(dir, "ca.pem"));
             Rig.WaitText("Tbx_Cert", Path.Combine(dir, "ca.pem"));
 
+            Assert.All(Rig.Form.GetLocalIpv4(), ip => Assert.True(IPAddress.IsLoopback(IPAddress.Parse(ip))));
             Rig.Device.Ip = new byte[] { 127, 0, 0, 1 };
+            mark = Rig.Mark();
+            Rig.Click("Btn_IPFind");
+            Rig.AssertLog(mark, "SN号:" + Rig.Device.Sn);
             Rig.Connect();
             lock (Rig.Device)
             {

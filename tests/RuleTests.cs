@@ -29,7 +29,7 @@ namespace EtcConfig.Tests
             Assert.Equal(data, frame.Skip(3).Take(data.Length));
 
             byte[] bad = Global.Code(data, data.Length);
-            bad[3] ^= 0x01;
+            bad[bad.Length - 2] ^= 0x01;
             Assert.Equal(0, Communicate.Check(bad, bad.Length));
         }
 
