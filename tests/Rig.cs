@@ -69,11 +69,6 @@ namespace EtcConfig.Tests
             return (T)Field(name).GetValue(f ?? form);
         }
 
-        public static void Set(string name, object value)
-        {
-            Field(name).SetValue(form, value);
-        }
-
         public static void Ui(Action action)
         {
             form.Invoke(action);
