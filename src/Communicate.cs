@@ -16,7 +16,7 @@ namespace EtcConfig
                     //判断包头0xFFFF,最快确定数据包是否有效
                     int i, j, k;
                     byte xor_chk = 0;
-                    if ((tm_pag[0] != 0xFF) && (tm_pag[1] != 0xFF))
+                    if ((tm_pag[0] != 0xFF) || (tm_pag[1] != 0xFF))
                     {
                         return 0;
                     }

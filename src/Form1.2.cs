@@ -503,12 +503,13 @@ namespace EtcConfig
                                 try
                                 {
                                         RSUsockClient.Connect(point);
-                                        Grp_Connect.Text = "通信    当前连接： " + DevIp;
+                                        Invoke(new Action(() => Grp_Connect.Text = "通信    当前连接： " + DevIp));
                                 }
                                 catch (SocketException ex)
                                 {
                                         Log.WriteLogs("异常", "设备ETC" + DevIp + "连接失败" + ex.Message);
-                                        Grp_Connect.Text = "通信";
+                                        RSUsockClient.Close();
+                                        Invoke(new Action(() => Grp_Connect.Text = "通信"));
                                         return false;
                                 }
                                 // The flag must be set before the thread starts, or the receive
@@ -525,7 +526,7 @@ namespace EtcConfig
                         catch (Exception ex)
                         {
                                 Log.WriteLogs("异常", ex.ToString());
-                                Grp_Connect.Text = "通信";
+                                Invoke(new Action(() => Grp_Connect.Text = "通信"));
                                 return false;
                         }
                 }
@@ -539,6 +540,11 @@ namespace EtcConfig
                         {
                                 if (RSUsockClient == null || RSUsockClient.Connected == false)
                                 {
+                                        // 设备已先断开时也释放套接字
+                                        if (RSUsockClient != null)
+                                        {
+                                                RSUsockClient.Close();
+                                        }
                                         return false;
                                 }
                                 RSUkeepRecvData = false;
@@ -575,13 +581,15 @@ namespace EtcConfig
                                         try
                                         {
                                                 recvLen = RSUsockClient.Receive(revBuf);
-                                                // A return of 0 means the peer closed, yet the loop
-                                                // keeps calling Receive, which returns 0 again at
-                                                // once. The loop then spins until the flag is
-                                                // cleared.
+                                                // A return of 0 means the peer closed; it is handled
+                                                // like a dropped link unless the close was our own.
                                                 if (recvLen > 0)
                                                 {
                                                         DataProcessing(revBuf, recvLen);
+                                                }
+                                                else if (RSUkeepRecvData)
+                                                {
+                                                        throw new SocketException((int)SocketError.ConnectionReset);
                                                 }
                                         }
                                         catch (SocketException ex)
@@ -687,6 +695,7 @@ namespace EtcConfig
                                 catch (SocketException ex)
                                 {
                                         Log.WriteLogs("异常", "设备ETC" + DevIp + "连接失败" + ex.Message);
+                                        TradeRSUsockClient.Close();
                                         return false;
                                 }
                                 // The same receive rules as the main port apply. Frames from this
@@ -751,6 +760,10 @@ namespace EtcConfig
                                                 if (recvLen > 0)
                                                 {
                                                         DataProcessing(revBuf, recvLen);
+                                                }
+                                                else if (TradeRSUkeepRecvData)
+                                                {
+                                                        throw new SocketException((int)SocketError.ConnectionReset);
                                                 }
                                         }
                                         catch (SocketException ex)
@@ -908,85 +921,88 @@ namespace EtcConfig
                                 // start byte, 1 has one 0xFF stored, 2 drops further 0xFF bytes,
                                 // and 3 or more collects the body until the next 0xFF closes the
                                 // frame.
-                                for (i = 0; i < dlen; i++)
+                                lock (g_RecvParseBuf)
                                 {
-                                        // Parser state lives in fields, so a frame split across
-                                        // two reads or two Receive calls is completed by the next
-                                        // call. The serial handler and both TCP receive threads
-                                        // share this one state without locking, so interleaved
-                                        // input from two sources corrupts the frame.
-                                        if (g_ReciveFlag == 0)
+                                        for (i = 0; i < dlen; i++)
                                         {
-                                                if (sdata[i] == 0xff)
+                                                // Parser state lives in fields, so a frame split across
+                                                // two reads or two Receive calls is completed by the next
+                                                // call. The serial handler and both TCP receive threads
+                                                // share this one state, so each call holds the lock on
+                                                // the buffer while it parses.
+                                                if (g_ReciveFlag == 0)
                                                 {
-                                                        g_RecvParseBuf[0] = sdata[i];
-                                                        g_ReciveFlag = 1;
-                                                }
-                                                else
-                                                {
-                                                        g_ReciveFlag = 0;
-                                                }
-                                        }
-                                        else if (g_ReciveFlag == 1)
-                                        {
-                                                // Entered with only the first 0xFF stored. If the
-                                                // second byte is not 0xFF, a 0xFF is stored at index
-                                                // 1 and the byte at index 2, so the parsed frame
-                                                // always begins FF FF. For example, input FF 01
-                                                // yields buffer FF FF 01 and state 3.
-                                                if (sdata[i] != 0xff)
-                                                {
-                                                        g_RecvParseBuf[g_ReciveFlag++] = 0xff;
-                                                        g_RecvParseBuf[g_ReciveFlag++] = sdata[i];
-                                                }
-                                                else
-                                                    g_RecvParseBuf[g_ReciveFlag++] = sdata[i];
-                                        }
-                                        else if (g_ReciveFlag == 2)
-                                        {
-                                                // Any number of extra 0xFF bytes after the FF FF
-                                                // header are skipped, so a run like FF FF FF FF 01
-                                                // still yields FF FF 01.
-                                                if (sdata[i] == 0xff)
-                                                        continue;
-                                                g_RecvParseBuf[g_ReciveFlag++] = sdata[i];
-                                        }
-                                        else
-                                        {
-                                                // The first 0xFF after the body ends the frame. Any
-                                                // 0xFF in the payload is therefore assumed to be
-                                                // escaped by the sender, because a raw one here
-                                                // would cut the frame short.
-                                                if (sdata[i] == 0xff)
-                                                {
-                                                        g_RecvParseBuf[g_ReciveFlag++] = sdata[i];
-                                                        retsave = g_ReciveFlag;
-                                                        // Check receives the whole frame including both
-                                                        // header bytes and the end byte. A positive return
-                                                        // is taken as the length to pass on to ProcFunc, and
-                                                        // zero or negative drops the frame.
-                                                        retcheck = Communicate.Check(g_RecvParseBuf, retsave);
-                                                        if (retcheck > 0)
+                                                        if (sdata[i] == 0xff)
                                                         {
-                                                                ProcFunc(g_RecvParseBuf, retcheck);
+                                                                g_RecvParseBuf[0] = sdata[i];
+                                                                g_ReciveFlag = 1;
                                                         }
-                                                        // The state resets whether or not the check passed,
-                                                        // so the next frame starts from a clean header
-                                                        // search.
-                                                        g_ReciveFlag = 0;
-                                                }
-                                                else
-                                                {
-                                                        g_RecvParseBuf[g_ReciveFlag] = sdata[i];
-                                                        g_ReciveFlag++;
-                                                        // Overflow guard: once the write index passes 4095
-                                                        // the partial frame is discarded and the buffer
-                                                        // cleared, so an unterminated stream can never write
-                                                        // past the 4096-byte buffer.
-                                                        if (g_ReciveFlag > 4095)
+                                                        else
                                                         {
                                                                 g_ReciveFlag = 0;
-                                                                Array.Clear(g_RecvParseBuf, 0, 4096);
+                                                        }
+                                                }
+                                                else if (g_ReciveFlag == 1)
+                                                {
+                                                        // Entered with only the first 0xFF stored. If the
+                                                        // second byte is not 0xFF, a 0xFF is stored at index
+                                                        // 1 and the byte at index 2, so the parsed frame
+                                                        // always begins FF FF. For example, input FF 01
+                                                        // yields buffer FF FF 01 and state 3.
+                                                        if (sdata[i] != 0xff)
+                                                        {
+                                                                g_RecvParseBuf[g_ReciveFlag++] = 0xff;
+                                                                g_RecvParseBuf[g_ReciveFlag++] = sdata[i];
+                                                        }
+                                                        else
+                                                            g_RecvParseBuf[g_ReciveFlag++] = sdata[i];
+                                                }
+                                                else if (g_ReciveFlag == 2)
+                                                {
+                                                        // Any number of extra 0xFF bytes after the FF FF
+                                                        // header are skipped, so a run like FF FF FF FF 01
+                                                        // still yields FF FF 01.
+                                                        if (sdata[i] == 0xff)
+                                                                continue;
+                                                        g_RecvParseBuf[g_ReciveFlag++] = sdata[i];
+                                                }
+                                                else
+                                                {
+                                                        // The first 0xFF after the body ends the frame. Any
+                                                        // 0xFF in the payload is therefore assumed to be
+                                                        // escaped by the sender, because a raw one here
+                                                        // would cut the frame short.
+                                                        if (sdata[i] == 0xff)
+                                                        {
+                                                                g_RecvParseBuf[g_ReciveFlag++] = sdata[i];
+                                                                retsave = g_ReciveFlag;
+                                                                // Check receives the whole frame including both
+                                                                // header bytes and the end byte. A positive return
+                                                                // is taken as the length to pass on to ProcFunc, and
+                                                                // zero or negative drops the frame.
+                                                                retcheck = Communicate.Check(g_RecvParseBuf, retsave);
+                                                                if (retcheck > 0)
+                                                                {
+                                                                        ProcFunc(g_RecvParseBuf, retcheck);
+                                                                }
+                                                                // The state resets whether or not the check passed,
+                                                                // so the next frame starts from a clean header
+                                                                // search.
+                                                                g_ReciveFlag = 0;
+                                                        }
+                                                        else
+                                                        {
+                                                                g_RecvParseBuf[g_ReciveFlag] = sdata[i];
+                                                                g_ReciveFlag++;
+                                                                // Overflow guard: once the write index passes 4095
+                                                                // the partial frame is discarded and the buffer
+                                                                // cleared, so an unterminated stream can never write
+                                                                // past the 4096-byte buffer.
+                                                                if (g_ReciveFlag > 4095)
+                                                                {
+                                                                        g_ReciveFlag = 0;
+                                                                        Array.Clear(g_RecvParseBuf, 0, 4096);
+                                                                }
                                                         }
                                                 }
                                         }

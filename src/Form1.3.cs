@@ -151,6 +151,7 @@ namespace EtcConfig
                         }
                         else
                         {
+                            Accordtxt(temp);
                             g_TotalDealCnt++;            //交易开始到回复交易失败的交易总次数
                             // UTC ticks / 10000 gives milliseconds. The B5 handler subtracts this
                             // to show the transaction time in ms.
@@ -1122,6 +1123,7 @@ namespace EtcConfig
                             {
                                 Cbx_TransPowerL.SelectedIndex = buff[5];
                             }
+                            m_FindEvent.Set();
                         }
                         break;
                     case 0xD7:

@@ -686,11 +686,11 @@ namespace EtcConfig
                             {
                                 // The value text starts at offset 10 and is copied up to the first
                                 // '=' byte. i ends as the number of bytes copied, which is the
-                                // length decoded below. The copy is also bounded by clen and by
-                                // the 256-byte buffer uu.
+                                // length decoded below. The copy is also bounded by the data end
+                                // (BCC and end byte excluded) and by the 256-byte buffer uu.
                                 int i = 0;
                                 byte[] uu = new byte[256];
-                                for (i = 0; i < clen; i++)
+                                for (i = 0; i < clen - 12 && i < uu.Length; i++)
                                 {
                                     if (buff[i + 10] == '=')
                                     {

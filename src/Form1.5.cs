@@ -611,26 +611,36 @@ namespace EtcConfig
             {
                 // Both buttons are disabled while connecting so a second connect or a close cannot
                 // start before this attempt finishes.
-                Tbx_RoadOpen.Enabled = false;
-                Tbx_RoadClose.Enabled = false;
+                // 连接线程不直接改控件，经 Invoke 在界面线程上修改
+                Invoke(new Action(() =>
+                {
+                    Tbx_RoadOpen.Enabled = false;
+                    Tbx_RoadClose.Enabled = false;
+                }));
                 Accordtxt("TCP连接中，请稍等...！");
                 string host = Tbx_NetIp.Text.ToString().Trim();
                 // The outcome decides the button state: on success only close is enabled, and on
                 // failure open is enabled again and the mode can be changed.
                 if (RSUOpenDev(host, PORT))
                 {
-                    Accordtxt("TCP连接成功！");
-                    Cbo_Road.Enabled = false;
-                    Tbx_RoadOpen.Enabled = false;
-                    Tbx_RoadClose.Enabled = true;
+                    Invoke(new Action(() =>
+                    {
+                        Accordtxt("TCP连接成功！");
+                        Cbo_Road.Enabled = false;
+                        Tbx_RoadOpen.Enabled = false;
+                        Tbx_RoadClose.Enabled = true;
+                    }));
                 }
                 else
                 {
-                    Accordtxt("TCP连接失败！");
-                    Grp_Connect.Text = "通信";//变成通信
-                    Tbx_RoadOpen.Enabled = true;
-                    Tbx_RoadClose.Enabled = false;
-                    Cbo_Road.Enabled = true;
+                    Invoke(new Action(() =>
+                    {
+                        Accordtxt("TCP连接失败！");
+                        Grp_Connect.Text = "通信";//变成通信
+                        Tbx_RoadOpen.Enabled = true;
+                        Tbx_RoadClose.Enabled = false;
+                        Cbo_Road.Enabled = true;
+                    }));
                 }
             }
             catch (Exception ex)
@@ -653,6 +663,7 @@ namespace EtcConfig
                     // The receive handler is detached and both buffers are discarded before Close,
                     // so no stale bytes are processed after disconnect.
                     serialPort.DataReceived -= new SerialDataReceivedEventHandler(post_DataReceived);
+                    serialPort.ErrorReceived -= new SerialErrorReceivedEventHandler(ErrorReceive);
                     serialPort.DiscardInBuffer();
                     serialPort.DiscardOutBuffer();
                     serialPort.Close();

@@ -71,6 +71,11 @@ namespace EtcConfig
             catch (Exception ex)
             {
                 Log.WriteLogs("异常", ex.Message.ToString());
+                // 发送失败也关闭本次的套接字
+                if (sckUDP != null)
+                {
+                    sckUDP.Close();
+                }
                 return false;
             }
         }
@@ -176,6 +181,11 @@ namespace EtcConfig
                                 }
                                 if (repeat)
                                 {
+                                    // 重启后的上线通知（不带SN）与上次相同也要通知等待升级的线程
+                                    if (len <= 30)
+                                    {
+                                        m_WaitEvent.Set();
+                                    }
                                     continue;
                                 }
                                 #endregion
@@ -691,8 +701,7 @@ namespace EtcConfig
             try
             {
                 // Result rows start at 1, and checknum moves on only when a test writes a result.
-                // A query that times out writes no row, so the results after it move up by one
-                // row.
+                // A query that times out is written as 不匹配, so every result keeps its own row.
                 string[,] CheckInfo = new string[64,2];//保存测试结果
                 string[] tem = new string[]
                 { 
@@ -766,7 +775,7 @@ namespace EtcConfig
                 if (TemSN.CompareTo(System.Text.Encoding.ASCII.GetString(SN, 0, 3)) == 0)
                 {
                     int n = 0;
-                    for (int j = 11; j < 16; j++)
+                    for (int j = 10; j < 16; j++)
                     {
                         if ((SN[j] == 0) || (SN[j] == 0xFF))
                         {
@@ -777,8 +786,11 @@ namespace EtcConfig
                             }
                         }
                     }
-                    CheckInfo[checknum++, 1] = "匹配";
-                    Accordtxt("SN号匹配成功!");
+                    CheckInfo[checknum++, 1] = (n == 6) ? "不匹配" : "匹配";
+                    if (n < 6)
+                    {
+                        Accordtxt("SN号匹配成功!");
+                    }
                 }
                 else
                 {
@@ -805,9 +817,9 @@ namespace EtcConfig
                     Accordtxt("读取出厂标定发射功率为：" + DATA2[0]);
                 }
 
-                // A byte is never negative, so this passes for any calibrated value 0 to 0x1F
-                // combined with any selected index 0 to 31.
-                if (DATA2[0] >= 0 && DATA2[0] <= 0x1F && Cbx_TransPowerL.SelectedIndex >= 0 && Cbx_TransPowerL.SelectedIndex <= 31)
+                // A match needs the calibrated value read back and equal to the level the query
+                // put into the combo box.
+                if (IF && DATA2[0] <= 0x1F && DATA2[0] == Cbx_TransPowerL.SelectedIndex)
                 {
                     CheckInfo[checknum++, 1] = "匹配";
                     Accordtxt("发射功率匹配成功!");
@@ -844,6 +856,7 @@ namespace EtcConfig
                 }
                 else
                 {
+                    CheckInfo[checknum++, 1] = "不匹配";
                     Accordtxt("接收功率等级查询失败!");
                 }
                 #endregion
@@ -874,6 +887,7 @@ namespace EtcConfig
                 }
                 else
                 {
+                    CheckInfo[checknum++, 1] = "不匹配";
                     Accordtxt("不连续交易时间查询失败!");
                 }
 
@@ -902,6 +916,7 @@ namespace EtcConfig
                 }
                 else
                 {
+                    CheckInfo[checknum++, 1] = "不匹配";
                     Accordtxt("通信信道号查询失败!");
                 }
                 #endregion
@@ -928,6 +943,7 @@ namespace EtcConfig
                 }
                 else
                 {
+                    CheckInfo[checknum++, 1] = "不匹配";
                     Accordtxt("查询交易参数失败!");
                 }
                 #endregion
@@ -956,7 +972,8 @@ namespace EtcConfig
                 }
                 else
                 {
-                    Accordtxt("MAC flash查询失败!");
+                    CheckInfo[checknum++, 1] = "不匹配";
+                    Accordtxt("4G端口查询失败!");
                 }
                 #endregion
 
@@ -981,6 +998,7 @@ namespace EtcConfig
                 }
                 else
                 {
+                    CheckInfo[checknum++, 1] = "不匹配";
                     Accordtxt("4G域名查询失败!");
                 }
                 #endregion
@@ -1006,6 +1024,7 @@ namespace EtcConfig
                 }
                 else
                 {
+                    CheckInfo[checknum++, 1] = "不匹配";
                     Accordtxt("4G查激活指令失败!");
                 }
 
@@ -1144,9 +1163,9 @@ namespace EtcConfig
                         MessageBox.Show("读取文件与更新类型不符！");
                         return;
                     }
-                    // The full file path is stored and used as the dialog's starting location next
+                    // The file's folder is stored and used as the dialog's starting location next
                     // time.
-                    g_FilePath = sfile;
+                    g_FilePath = Path.GetDirectoryName(sfile);
                 }
                 else
                 {
@@ -1217,13 +1236,12 @@ namespace EtcConfig
                     }
                     else
                     {
-                        // After more than 10 failed sends, each further failure jumps straight to
-                        // the next request. It skips the wait and does not count toward the 1200
-                        // request limit.
+                        // After more than 10 failed sends the update gives up and restores the
+                        // buttons.
                         sendFailNum++;
                         if (sendFailNum > 10)
                         {
-                            continue;
+                            goto end;
                         }
                     }
 

@@ -112,7 +112,7 @@ namespace EtcConfig
                         Accordtxt("读取文件与更新类型不符！");
                         return;
                     }
-                    g_FilePath = path;
+                    g_FilePath = Path.GetDirectoryName(path);
                 }
                 else
                 {
@@ -223,17 +223,17 @@ namespace EtcConfig
                 {
                     path = LoadFile.FileName;
                     // The firmware file is accepted only when its path contains "WER-". The chosen
-                    // path goes to Tbx_FileRoad, not to the box that was double-clicked.
+                    // path goes to the box that was double-clicked.
                     if (path.Contains("WER-"))
                     {
-                        Tbx_FileRoad.Text = LoadFile.FileName;
+                        Tbx_UpdateFileRoad.Text = LoadFile.FileName;
                     }
                     else
                     {
                         MessageBox.Show("读取文件与更新类型不符！");
                         return;
                     }
-                    g_FilePath = path;
+                    g_FilePath = Path.GetDirectoryName(path);
                 }
             }
             catch(Exception ex)
@@ -257,9 +257,9 @@ namespace EtcConfig
                 if (LoadFile.ShowDialog() == DialogResult.OK)
                 {
                     path = LoadFile.FileName;
-                    // All three certificate pickers write to Tbx_Cert and share g_SPEMFilenameBuf,
-                    // so the last pick overwrites the earlier ones.
-                    Tbx_Cert.Text = LoadFile.FileName;
+                    // Each certificate picker writes to its own box; all three share
+                    // g_SPEMFilenameBuf, so the last pick overwrites the earlier name.
+                    Tbx_CACert.Text = LoadFile.FileName;
                     int idx = path.IndexOf("\\");
                     string pathwin = Path.GetFileName(path);
                     byte[] bytefilename = Encoding.Default.GetBytes(pathwin);
@@ -269,7 +269,7 @@ namespace EtcConfig
                     // which is only logged.
                     g_pemnumelen = pathwin.Length;
                     Array.Copy(bytefilename, g_SPEMFilenameBuf, g_pemnumelen);
-                    g_FilePath = path;
+                    g_FilePath = Path.GetDirectoryName(path);
                 }
             }
             catch(Exception ex)
@@ -292,13 +292,13 @@ namespace EtcConfig
                 if (LoadFile.ShowDialog() == DialogResult.OK)
                 {
                     path = LoadFile.FileName;
-                    Tbx_Cert.Text = LoadFile.FileName;
+                    Tbx_KeyCert.Text = LoadFile.FileName;
                     int idx = path.IndexOf("\\");
                     string pathwin = Path.GetFileName(path);
                     byte[] bytefilename = Encoding.Default.GetBytes(pathwin);
                     g_pemnumelen = pathwin.Length;
                     Array.Copy(bytefilename, g_SPEMFilenameBuf, g_pemnumelen);
-                    g_FilePath = path;
+                    g_FilePath = Path.GetDirectoryName(path);
                 }
             }
             catch(Exception ex)
@@ -321,13 +321,13 @@ namespace EtcConfig
                 if (LoadFile.ShowDialog() == DialogResult.OK)
                 {
                     path = LoadFile.FileName;
-                    Tbx_Cert.Text = LoadFile.FileName;
+                    Tbx_CertCert.Text = LoadFile.FileName;
                     int idx = path.IndexOf("\\");
                     string pathwin = Path.GetFileName(path);
                     byte[] bytefilename = Encoding.Default.GetBytes(pathwin);
                     g_pemnumelen = pathwin.Length;
                     Array.Copy(bytefilename, g_SPEMFilenameBuf, g_pemnumelen);
-                    g_FilePath = path;
+                    g_FilePath = Path.GetDirectoryName(path);
                 }
             }
             catch (Exception ex)
@@ -384,9 +384,8 @@ namespace EtcConfig
             try
             {
                 bool result = false;
-                // m is shared by all three connect waits and is never reset. Ticks used by the
-                // first wait shorten the later ones after MAC or account changes; for example, 4
-                // ticks spent at start leave only 6 (about 600 ms) later.
+                // m counts the polls of a connect wait; it is set back to 0 before each reconnect,
+                // so every wait gets its full ten polls.
                 int m;
                 m = 0;
                 byte[] Cmdbuf = new byte[128];
@@ -398,7 +397,7 @@ namespace EtcConfig
                     return;
                 }
                 // Disabled only after the checks succeed. An early return before Stop, such as a
-                // failed reconnect, leaves it disabled.
+                // failed thread start or an empty address, leaves it disabled.
                 Btn_OneKeyConfig.Enabled = false;
                 m_WaitEvent.Reset();
 
@@ -434,7 +433,7 @@ namespace EtcConfig
                             if (m >= 10)
                             {
                                 Accordtxt("TCP连接失败!");
-                                return;
+                                goto Stop;
                             }
                             Thread.Sleep(100);
                         }
@@ -646,13 +645,14 @@ namespace EtcConfig
                                 Tbx_RoadClose.Enabled = false;
                                 return;
                             }
+                            m = 0;
                             while (Tbx_RoadOpen.Enabled)
                             {
                                 m++;
                                 if (m >= 10)
                                 {
                                     Accordtxt("TCP连接失败!");
-                                    return;
+                                    goto Stop;
                                 }
                                 Thread.Sleep(100);
                             }
@@ -862,13 +862,14 @@ namespace EtcConfig
                                 Tbx_RoadClose.Enabled = false;
                                 return;
                             }
+                            m = 0;
                             while (Tbx_RoadOpen.Enabled)
                             {
                                 m++;
                                 if (m >= 10)
                                 {
                                     Accordtxt("TCP连接失败!");
-                                    return;
+                                    goto Stop;
                                 }
                                 Thread.Sleep(100);
                             }
@@ -901,15 +902,23 @@ namespace EtcConfig
                     m_SetEvent.Reset();
                     DataGroup.SetTbx_Interface(ref Cmdbuf, ref Cmdlen, g_ShowInterfaceIP, g_ShowInterfacePort, g_ShowInterface);
                     result = DataSend(Cmdbuf, Cmdlen, "");
-                    // The interface step neither checks the send result nor waits for m_SetEvent.
-                    // It sleeps 2 seconds and falls through to the success message either way.
+                    // The interface step does not wait for m_SetEvent. It sleeps 2 seconds; a failed
+                    // send stops the run.
                     Thread.Sleep(2000);
+                    if (!result)
+                    {
+                        Accordtxt("设置接口参数失败!");
+                        goto Stop;
+                    }
                  }
 
                 Accordtxt("一键配置成功!");
             Stop:
-                //尝试关闭设备
-                RSUthreadClient.Abort();
+                //尝试关闭设备（从未连上时没有接收线程）
+                if (RSUthreadClient != null)
+                {
+                    RSUthreadClient.Abort();
+                }
                 if (RSUCloseDev())
                 {
                     Accordtxt("TCP断开连接设备成功!");
@@ -932,8 +941,11 @@ namespace EtcConfig
             {
                 Log.WriteLogs("异常", ex.ToString());
                 Accordtxt("配置异常，请检查配置！");
-                //尝试关闭设备
-                RSUthreadClient.Abort();
+                //尝试关闭设备（从未连上时没有接收线程）
+                if (RSUthreadClient != null)
+                {
+                    RSUthreadClient.Abort();
+                }
                 if (RSUCloseDev())
                 {
                     Accordtxt("TCP断开连接设备成功!");

@@ -32,7 +32,7 @@ namespace EtcConfig
                 {
                     string Complxtopath = System.IO.Path.GetFileName(g_ShowFilePath);
                     byte[] temp3 = System.Text.Encoding.Default.GetBytes(Complxtopath);
-                    g_pemnumelen = Complxtopath.Length;
+                    g_pemnumelen = temp3.Length;
                     Array.Copy(temp3, g_SPEMFilenameBuf, g_pemnumelen);
                     g_SFileBuf = File.ReadAllBytes(g_ShowFilePath);
                     g_fileLength = g_SFileBuf.Length;
@@ -171,7 +171,7 @@ namespace EtcConfig
                 int lenth = 0;
                 string Complxtopath = System.IO.Path.GetFileName(CertPath);
                 byte[] temp3 = System.Text.Encoding.Default.GetBytes(Complxtopath);
-                g_pemnumelen = Complxtopath.Length;
+                g_pemnumelen = temp3.Length;
                 Array.Copy(temp3, g_SPEMFilenameBuf, g_pemnumelen);
                 g_SPEMFileBuf = File.ReadAllBytes(CertPath);
                 g_PEMLength = g_SPEMFileBuf.Length;
@@ -263,8 +263,8 @@ namespace EtcConfig
                 byte[] t = System.Text.Encoding.UTF8.GetBytes(path);  //字符串转字节数组
                 // Frame layout: two command bytes, a one-byte path length, then the path bytes.
                 // Paths longer than 255 bytes cannot be described by this length byte.
-                sendbuf[nIndex++] = (byte)path.Length;
-                for (i = 0; i < path.Length; i++)
+                sendbuf[nIndex++] = (byte)t.Length;
+                for (i = 0; i < t.Length; i++)
                 {
                     sendbuf[nIndex++] = t[i];
                 }
@@ -298,8 +298,8 @@ namespace EtcConfig
                 sendbuf[nIndex++] = 0x01;
                 sendbuf[nIndex++] = 0x04;
                 byte[] t = System.Text.Encoding.UTF8.GetBytes(path);
-                sendbuf[nIndex++] = (byte)path.Length;
-                for (i = 0; i < path.Length; i++)
+                sendbuf[nIndex++] = (byte)t.Length;
+                for (i = 0; i < t.Length; i++)
                 {
                     sendbuf[nIndex++] = t[i];
                 }

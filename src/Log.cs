@@ -42,16 +42,21 @@ namespace EtcConfig
                     {
                         // Encoding.Default is the machine's ANSI code page, so non-ASCII text is
                         // written according to the system locale.
-                        StreamWriter sw = new StreamWriter(nowpath, true, Encoding.Default);
-                        // The data follows the timestamp with no separator.
-                        sw.WriteLine(DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss.fff") + data);
-                        sw.Close();
+                        using (StreamWriter sw = new StreamWriter(nowpath, true, Encoding.Default))
+                        {
+                            // The data follows the timestamp with no separator.
+                            sw.WriteLine(DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss.fff") + data);
+                        }
                     }
                 }
             }
             catch (Exception ex)
             {
-                WriteLogs("异常", "写日志出错:" +ex.Message );
+                // 写异常日志本身出错时不再重试，免得无限递归
+                if (type != "异常")
+                {
+                    WriteLogs("异常", "写日志出错:" +ex.Message );
+                }
             }
         }
     }

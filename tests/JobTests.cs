@@ -58,6 +58,12 @@ namespace EtcConfig.Tests
             Rig.AssertLog(mark, "TCP连接失败！");
             Assert.Equal("通信", Rig.Text("Grp_Connect"));
 
+            Rig.Connect();
+            mark = Rig.Mark();
+            Rig.Device.Drop();
+            Rig.AssertLog(mark, "TCP连接被迫断开!");
+            Assert.True(Rig.Get<Control>("Tbx_RoadOpen").Enabled);
+
             Rig.SetIndex("Cbo_Road", 0);
             Assert.True(Rig.Get<Control>("Cbo_Port").Visible);
             Assert.False(Rig.Get<Control>("Tbx_NetIp").Visible);
@@ -160,6 +166,7 @@ namespace EtcConfig.Tests
             Rig.SetIndex("Cbx_RecPower", 0);
             Rig.SetIndex("Cbx_TransTime", 0);
             Rig.Click("Btn_FindTransPower");
+            Assert.True(Form1.m_FindEvent.WaitOne(0));
             Rig.Click("Btn_FindRecPower");
             Rig.Click("Btn_FindTransTime");
             Rig.AssertLog(mark, "RSU发射功率等级为:7", "RSU接收功率等级为:12", "查询不连续交易时间为:5");
@@ -195,6 +202,7 @@ namespace EtcConfig.Tests
         public void Job09_ParameterCheckMatchesAndExports()
         {
             Rig.Connect();
+            Rig.Device.TransPower = Rig.Device.Ef["EF01"][37];
             Rig.Device.RecPower = 31;
             Rig.Device.TransTime = 0;
             Rig.Device.Channel = 1;
@@ -214,6 +222,17 @@ namespace EtcConfig.Tests
             Assert.Equal("4G激活状态", rows.Items[9].Text);
             Assert.All(rows.Items.Cast<ListViewItem>(), item => Assert.Equal("匹配", item.SubItems[1].Text));
             Assert.True(File.Exists(csv));
+
+            // 发射功率与出厂标定不同，接收功率查询无应答（等级超出 0–31）：各自记为不匹配，其后各行不错位
+            Rig.Device.TransPower = 3;
+            Rig.Device.RecPower = 40;
+            mark = Rig.Mark();
+            Rig.Click("Btn_ValueCheck");
+            Rig.AssertLog(mark, "发射功率匹配失败!", "接收功率等级查询失败!", "Excel生成完成！");
+            string[] results = null;
+            Rig.Ui(() => results = rows.Items.Cast<ListViewItem>().Select(item => item.SubItems[1].Text).ToArray());
+            Assert.Equal(new[] { "匹配", "匹配", "不匹配", "不匹配", "匹配", "匹配", "匹配", "匹配", "匹配", "匹配" }, results);
+            Rig.Device.RecPower = 31;
         }
 
         [Fact]
@@ -249,6 +268,12 @@ namespace EtcConfig.Tests
             Rig.Click("Btn_AllVer");
             Rig.AssertLog(mark, "查询软件版本为：  09 08 02 03");
 
+            // 串口未打开：请求发送一再失败后放弃，按钮恢复
+            Rig.SetIndex("Cbo_Road", 0);
+            Rig.Click("Btn_Update");
+            Rig.WaitText("Btn_Update", "更新");
+            Rig.SetIndex("Cbo_Road", 1);
+
             string bad = Path.Combine(Rig.WorkDir, "test.bin");
             File.WriteAllBytes(bad, image);
             Rig.ClickAsync("Btn_OpenFile");
@@ -272,7 +297,7 @@ namespace EtcConfig.Tests
             image[2] = 0x0C;
             image[3] = 0x0D;
             File.WriteAllBytes(Path.Combine(dir, "WER-onekey.bin"), image);
-            foreach (string cert in new[] { "ca.pem", "key.pem", "cert.pem" })
+            foreach (string cert in new[] { "ca.pem", "key.pem", "证书.pem" })
             {
                 File.WriteAllText(Path.Combine(dir, cert), cert + new string('x', 600));
             }
@@ -280,12 +305,25 @@ namespace EtcConfig.Tests
                 + "Debug模式=1\r\nCheckMac2=1\r\nCheckEsam=0\r\nRSU工作模式=0\r\nChangeBID=0\r\n交易控制模式=3\r\n集成扣费模式=0\r\n"
                 + "发射功率等级=9\r\n接收功率等级=30\r\n不连续交易时间=3\r\n调制系数=7\r\n天线状态=1\r\nBeaconID=AA BB CC DD\r\n信道号=0\r\n是否发送SetMMI=\r\n"
                 + "4G端口号=8081\r\n4G域名=rsu.example\r\n天线编号=000000000123\r\n"
-                + "4G CA证书路径=" + Path.Combine(dir, "ca.pem") + "\r\n4G Key证书路径=" + Path.Combine(dir, "key.pem") + "\r\n4G Cert证书路径=" + Path.Combine(dir, "cert.pem") + "\r\n"
+                + "4G CA证书路径=" + Path.Combine(dir, "ca.pem") + "\r\n4G Key证书路径=" + Path.Combine(dir, "key.pem") + "\r\n4G Cert证书路径=" + Path.Combine(dir, "证书.pem") + "\r\n"
                 + "4G激活=1\r\n商圈编号=A1\r\n商户编号=M22\r\n站点编号=S333\r\n场景类型=1\r\n出入场标识=2\r\n车辆识别方式=3\r\n站点名称=Station\r\n合作方标识=4\r\n"
                 + "油站ID=123456\r\n停车场编号=0102\r\n车道编号=7\r\n接口IP地址=127.0.0.1\r\n接口端口号=8082\r\n接口=api\r\n";
             string ini = Path.Combine(Rig.NewWorkDir(keys), "天线一键配置参数.ini");
 
+            // 连不上时一键配置停止，按钮恢复可用
+            Rig.Connect();
+            Rig.Click("Tbx_RoadClose");
+            Rig.SetText("Tbx_IP", "127.0.0.2");
             int mark = Rig.Mark();
+            Rig.Click("Btn_OneKeyConfig");
+            Rig.AssertLog(mark, "TCP断开连接设备失败!");
+            for (int t = 0; t < 3000 && !Rig.Get<Control>("Btn_OneKeyConfig").Enabled; t += 50)
+            {
+                Thread.Sleep(50);
+            }
+            Assert.True(Rig.Get<Control>("Btn_OneKeyConfig").Enabled);
+
+            mark = Rig.Mark();
             Rig.ClickAsync("Btn_Import");
             Rig.ChooseFile(Path.Combine(dir, "ca.pem"));
             Rig.AssertLog(mark, "读取文件与更新类型不符！");
@@ -293,9 +331,14 @@ namespace EtcConfig.Tests
             Rig.ChooseFile(ini);
             Rig.WaitText("Tbx_SoftVer", "0A 0B 0C 0D");
 
+            Rig.SetText("Tbx_UpdateFileRoad", "");
+            Rig.DoubleClickAsync("Tbx_UpdateFileRoad");
+            Rig.ChooseFile(Path.Combine(dir, "WER-onekey.bin"));
+            Rig.WaitText("Tbx_UpdateFileRoad", Path.Combine(dir, "WER-onekey.bin"));
+            Rig.SetText("Tbx_CACert", "");
             Rig.DoubleClickAsync("Tbx_CACert");
             Rig.ChooseFile(Path.Combine(dir, "ca.pem"));
-            Rig.WaitText("Tbx_Cert", Path.Combine(dir, "ca.pem"));
+            Rig.WaitText("Tbx_CACert", Path.Combine(dir, "ca.pem"));
 
             Assert.All(Rig.Form.GetLocalIpv4(), ip => Assert.True(IPAddress.IsLoopback(IPAddress.Parse(ip))));
             Rig.Device.Ip = new byte[] { 127, 0, 0, 1 };
@@ -312,13 +355,20 @@ namespace EtcConfig.Tests
             Assert.True(Rig.WaitLog(mark, "一键配置成功!", 60000), Rig.Since(mark));
             Rig.AssertLog(mark, "程序更新成功", "配置4G证书成功!", "TCP断开连接设备成功!");
 
+            // 不再搜索，第二次一键配置：设备重启的上线通知与上次相同，仍须等到
+            Rig.Connect();
+            mark = Rig.Mark();
+            Rig.Click("Btn_OneKeyConfig");
+            Assert.True(Rig.WaitLog(mark, "一键配置成功!", 60000), Rig.Since(mark));
+            Rig.AssertLog(mark, "TCP断开连接设备成功!");
+
             Assert.Equal(new byte[] { 0x0A, 0x0B, 0x0C, 0x0D }, Rig.Device.SoftVer);
             Assert.Equal(new[] { 9, 30, 3, 7, 0, 8081, 1 }, new[] { Rig.Device.TransPower, Rig.Device.RecPower, Rig.Device.TransTime, Rig.Device.Moddepth, Rig.Device.Channel, Rig.Device.Port4G, Rig.Device.State4G });
             Assert.Equal("rsu.example", Rig.Device.Url4G);
             Assert.Equal(new byte[] { 0xAA, 0xBB, 0xCC, 0xDD }, Rig.Device.BeaconId);
             Assert.Equal(new byte[] { 0, 0, 0, 0, 0x01, 0x23 }, Rig.Device.RsuNo);
-            Assert.Equal(new[] { "ca.pem", "key.pem", "cert.pem" }, Rig.Device.CertNames);
-            Assert.Equal("cert.pem" + new string('x', 600), System.Text.Encoding.ASCII.GetString(Rig.Device.Files["cert.pem"]));
+            Assert.Equal(new[] { "ca.pem", "key.pem", "证书.pem" }, Rig.Device.CertNames);
+            Assert.Equal("证书.pem" + new string('x', 600), System.Text.Encoding.UTF8.GetString(Rig.Device.Files["证书.pem"]));
             Assert.Equal("123456", System.Text.Encoding.ASCII.GetString(Rig.Device.GasId));
             Assert.Equal(new byte[] { 0x01, 0x02, 0, 0, 0, 7 }, Rig.Device.TrafficSch);
             Assert.Equal("api", Rig.Device.InterfaceName);
@@ -340,9 +390,10 @@ namespace EtcConfig.Tests
         public void Job13_Diagnostics()
         {
             Rig.Connect();
-            Rig.Device.Files["readme.txt"] = System.Text.Encoding.ASCII.GetBytes("hello rsu");
+            Rig.Device.Files["readme.txt"] = new byte[0];
+            Rig.Device.Files["说明.txt"] = System.Text.Encoding.ASCII.GetBytes("hello rsu");
             Rig.SetText("Tbx_ReadPath", "/");
-            Rig.SetText("Tbx_ReadFile", "readme.txt");
+            Rig.SetText("Tbx_ReadFile", "说明.txt");
             int mark = Rig.Mark();
             Rig.Click("Btn_ReadPath");
             Rig.AssertLog(mark, "readme.txt");
@@ -407,6 +458,15 @@ namespace EtcConfig.Tests
             Rig.Ui(() => Rig.Get<ToolStripMenuItem>("保存日志ToolStripMenuItem").PerformClick());
             Assert.Contains(Directory.GetFiles(Path.Combine(Rig.WorkDir, "日志"), "*.txt", SearchOption.AllDirectories),
                 file => File.ReadAllText(file, System.Text.Encoding.Default).Contains("日志测试行"));
+            string blocked = Rig.NewWorkDir("");
+            File.WriteAllText(Path.Combine(blocked, "日志"), "");
+            Rig.Ui(() =>
+            {
+                Environment.CurrentDirectory = blocked;
+                Rig.Get<ToolStripMenuItem>("保存日志ToolStripMenuItem").PerformClick();
+                Environment.CurrentDirectory = Rig.WorkDir;
+            });
+
             Rig.Ui(() => Rig.Get<ToolStripMenuItem>("RichTextBox_Clear").PerformClick());
             Assert.Equal("", Rig.Log);
         }
@@ -432,6 +492,13 @@ namespace EtcConfig.Tests
             }
             Rig.Click("Btn_TradePortCon");
             Rig.AssertLog(mark, "TCP断开连接设备成功!");
+            Rig.WaitText("Btn_TradePortCon", "连接");
+
+            Rig.Click("Btn_TradePortCon");
+            Rig.WaitText("Btn_TradePortCon", "关闭");
+            mark = Rig.Mark();
+            Rig.Device.Drop();
+            Rig.AssertLog(mark, "TCP交易端口连接被迫断开!", "TCP连接被迫断开!");
             Rig.WaitText("Btn_TradePortCon", "连接");
         }
 
