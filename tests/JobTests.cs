@@ -458,6 +458,7 @@ namespace EtcConfig.Tests
             Rig.Ui(() => Rig.Get<ToolStripMenuItem>("保存日志ToolStripMenuItem").PerformClick());
             Assert.Contains(Directory.GetFiles(Path.Combine(Rig.WorkDir, "日志"), "*.txt", SearchOption.AllDirectories),
                 file => File.ReadAllText(file, System.Text.Encoding.Default).Contains("日志测试行"));
+            // 日志目录建不成（同名文件占着）：保存日志失败，但程序不因此崩溃
             string blocked = Rig.NewWorkDir("");
             File.WriteAllText(Path.Combine(blocked, "日志"), "");
             Rig.Ui(() =>
