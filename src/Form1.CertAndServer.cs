@@ -104,8 +104,8 @@ namespace EtcConfig
                         Cbo_Road.Enabled = true;
                         Accordtxt("TCP连接失败!");
                         Log.WriteLogs("异常", ex.ToString());
-                        Tbx_RoadOpen.Enabled = true;
-                        Tbx_RoadClose.Enabled = false;
+                        Btn_RoadOpen.Enabled = true;
+                        Btn_RoadClose.Enabled = false;
                         return false;
                     }
                     // The connect thread signals success by disabling the open button. This polls
@@ -113,7 +113,7 @@ namespace EtcConfig
                     // failure.
                     while (true)
                     {
-                        if (Tbx_RoadOpen.Enabled == false)
+                        if (Btn_RoadOpen.Enabled == false)
                             break;
                         nTimeOut++;
                         if (nTimeOut >= 10)
@@ -142,15 +142,15 @@ namespace EtcConfig
                 {
                     Accordtxt("TCP断开连接设备成功!");
                     Cbo_Road.Enabled = true;
-                    Tbx_RoadOpen.Enabled = true;
-                    Tbx_RoadClose.Enabled = false;
+                    Btn_RoadOpen.Enabled = true;
+                    Btn_RoadClose.Enabled = false;
                 }
                 else
                 {
                     Accordtxt("TCP断开连接设备失败!");
                     Cbo_Road.Enabled = true;
-                    Tbx_RoadOpen.Enabled = true;
-                    Tbx_RoadClose.Enabled = false;
+                    Btn_RoadOpen.Enabled = true;
+                    Btn_RoadClose.Enabled = false;
                 }
                 Btn_OneKeyConfig.Enabled = true;
                 return false;
@@ -380,8 +380,8 @@ namespace EtcConfig
                 Accordtxt("请重新连接TCP!");
                 if (Cbo_Road.Text == "网口")
                 {
-                    Tbx_RoadOpen.Enabled = true;
-                    Tbx_RoadClose.Enabled = false;
+                    Btn_RoadOpen.Enabled = true;
+                    Btn_RoadClose.Enabled = false;
                 }
             }
             catch (Exception ex)
@@ -418,8 +418,8 @@ namespace EtcConfig
                 Accordtxt("请重新连接TCP!");
                 if (Cbo_Road.Text == "网口")
                 {
-                    Tbx_RoadOpen.Enabled = true;
-                    Tbx_RoadClose.Enabled = false;
+                    Btn_RoadOpen.Enabled = true;
+                    Btn_RoadClose.Enabled = false;
                 }
             }
             catch (Exception ex)
@@ -466,8 +466,8 @@ namespace EtcConfig
                 Accordtxt("请重新连接TCP!");
                 if (Cbo_Road.Text == "网口")
                 {
-                    Tbx_RoadOpen.Enabled = true;
-                    Tbx_RoadClose.Enabled = false;
+                    Btn_RoadOpen.Enabled = true;
+                    Btn_RoadClose.Enabled = false;
                 }
             }
             catch (Exception ex)

@@ -180,12 +180,12 @@ namespace EtcConfig
                                 // values later compared in DataSend ("网口" and "串口") depend on the
                                 // same list.
                                 Cbo_Road.SelectedIndex = 1;      //网口0-天线，1-查找
-                                Tbx_RoadClose.Enabled = false;
+                                Btn_RoadClose.Enabled = false;
                                 Btn_OpenCert.Enabled = true;
                                 Btn_SendCert.Enabled = false;
                                 // This overrides the false set three lines above, so the close
                                 // button starts enabled.
-                                Tbx_RoadClose.Enabled = true;
+                                Btn_RoadClose.Enabled = true;
                                 Btn_Update.Enabled = false;                  //4G模块都上电并且证书注入ok再开放升级按钮
 
                                 // These SelectedIndex values assume each designer combo has at
@@ -598,8 +598,8 @@ namespace EtcConfig
                                                 // These UI resets run on the receive thread and rely
                                                 // on cross-thread checks being off.
                                                 Cbo_Road.Enabled = true;
-                                                Tbx_RoadOpen.Enabled = true;
-                                                Tbx_RoadClose.Enabled = false;
+                                                Btn_RoadOpen.Enabled = true;
+                                                Btn_RoadClose.Enabled = false;
                                                 Accordtxt("TCP连接被迫断开!");
                                                 Grp_Connect.Text = "通信";
                                                 return;
@@ -898,8 +898,8 @@ namespace EtcConfig
                         {
                                 Accordtxt("数据发送失败,请重新连接!");
                                 Cbo_Road.Enabled = true;
-                                Tbx_RoadOpen.Enabled = true;
-                                Tbx_RoadClose.Enabled = false;
+                                Btn_RoadOpen.Enabled = true;
+                                Btn_RoadClose.Enabled = false;
                                 Log.WriteLogs("异常", ex.ToString());
                                 return false;
                         }

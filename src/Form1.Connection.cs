@@ -525,7 +525,7 @@ namespace EtcConfig
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void Tbx_RoadOpen_Click(object sender, EventArgs e)
+        private void Btn_RoadOpen_Click(object sender, EventArgs e)
         {
             try
             {
@@ -551,8 +551,8 @@ namespace EtcConfig
                         serialPort.Open();
                         Accordtxt("串口开启成功");
                         Cbo_Road.Enabled = false;
-                        Tbx_RoadOpen.Enabled = false;
-                        Tbx_RoadClose.Enabled = true;
+                        Btn_RoadOpen.Enabled = false;
+                        Btn_RoadClose.Enabled = true;
                     }
                     catch (Exception ex)
                     {
@@ -562,8 +562,8 @@ namespace EtcConfig
                         Accordtxt("串口开启失败!");
                         Log.WriteLogs("异常", ex.ToString());
                         Cbo_Road.Enabled = true;
-                        Tbx_RoadOpen.Enabled = true;
-                        Tbx_RoadClose.Enabled = false;
+                        Btn_RoadOpen.Enabled = true;
+                        Btn_RoadClose.Enabled = false;
                         Grp_Connect.Text = "通信";//变成通信
                     }
                 }
@@ -584,8 +584,8 @@ namespace EtcConfig
                         Cbo_Road.Enabled = true;
                         Accordtxt("TCP连接失败!");
                         Log.WriteLogs("异常", ex.ToString());
-                        Tbx_RoadOpen.Enabled = true;
-                        Tbx_RoadClose.Enabled = false;
+                        Btn_RoadOpen.Enabled = true;
+                        Btn_RoadClose.Enabled = false;
                         Grp_Connect.Text = "通信";//变成通信
                     }
                 }
@@ -596,8 +596,8 @@ namespace EtcConfig
                 Log.WriteLogs("异常", ex.ToString());
                 serialPort.Close();
                 Cbo_Road.Enabled = true;
-                Tbx_RoadOpen.Enabled = true;
-                Tbx_RoadClose.Enabled = false;
+                Btn_RoadOpen.Enabled = true;
+                Btn_RoadClose.Enabled = false;
                 Grp_Connect.Text = "通信";//变成通信
             }
         }
@@ -614,8 +614,8 @@ namespace EtcConfig
                 // 连接线程不直接改控件，经 Invoke 在界面线程上修改
                 Invoke(new Action(() =>
                 {
-                    Tbx_RoadOpen.Enabled = false;
-                    Tbx_RoadClose.Enabled = false;
+                    Btn_RoadOpen.Enabled = false;
+                    Btn_RoadClose.Enabled = false;
                 }));
                 Accordtxt("TCP连接中，请稍等...！");
                 string host = Tbx_NetIp.Text.ToString().Trim();
@@ -627,8 +627,8 @@ namespace EtcConfig
                     {
                         Accordtxt("TCP连接成功！");
                         Cbo_Road.Enabled = false;
-                        Tbx_RoadOpen.Enabled = false;
-                        Tbx_RoadClose.Enabled = true;
+                        Btn_RoadOpen.Enabled = false;
+                        Btn_RoadClose.Enabled = true;
                     }));
                 }
                 else
@@ -637,8 +637,8 @@ namespace EtcConfig
                     {
                         Accordtxt("TCP连接失败！");
                         Grp_Connect.Text = "通信";//变成通信
-                        Tbx_RoadOpen.Enabled = true;
-                        Tbx_RoadClose.Enabled = false;
+                        Btn_RoadOpen.Enabled = true;
+                        Btn_RoadClose.Enabled = false;
                         Cbo_Road.Enabled = true;
                     }));
                 }
@@ -654,7 +654,7 @@ namespace EtcConfig
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void Tbx_RoadClose_Click(object sender, EventArgs e)
+        private void Btn_RoadClose_Click(object sender, EventArgs e)
         {
             try
             {
@@ -668,8 +668,8 @@ namespace EtcConfig
                     serialPort.DiscardOutBuffer();
                     serialPort.Close();
                     Cbo_Road.Enabled = true;
-                    Tbx_RoadOpen.Enabled = true;
-                    Tbx_RoadClose.Enabled = false;
+                    Btn_RoadOpen.Enabled = true;
+                    Btn_RoadClose.Enabled = false;
                     Accordtxt("串口关闭成功");
                 }
                 else if (Cbo_Road.Text == "网口")
@@ -682,15 +682,15 @@ namespace EtcConfig
                     {
                         Accordtxt("TCP断开连接设备成功!");
                         Cbo_Road.Enabled = true;
-                        Tbx_RoadOpen.Enabled = true;
-                        Tbx_RoadClose.Enabled = false;
+                        Btn_RoadOpen.Enabled = true;
+                        Btn_RoadClose.Enabled = false;
                     }
                     else
                     {
                         Accordtxt("TCP断开连接设备失败!");
                         Cbo_Road.Enabled = true;
-                        Tbx_RoadOpen.Enabled = true;
-                        Tbx_RoadClose.Enabled = false;
+                        Btn_RoadOpen.Enabled = true;
+                        Btn_RoadClose.Enabled = false;
                     }
                 }
             }
@@ -698,8 +698,8 @@ namespace EtcConfig
             {
                 // Any exception during close still returns the UI to the disconnected state.
                 Cbo_Road.Enabled = true;
-                Tbx_RoadOpen.Enabled = true;
-                Tbx_RoadClose.Enabled = false;
+                Btn_RoadOpen.Enabled = true;
+                Btn_RoadClose.Enabled = false;
                 Grp_Connect.Text = "通信";//变成通信                
                 Accordtxt("连接断开异常!");
                 Log.WriteLogs("异常", ex.ToString());
@@ -762,8 +762,8 @@ namespace EtcConfig
                 Accordtxt("请重新连接TCP!");
                 if (Cbo_Road.Text == "网口")
                 {
-                    Tbx_RoadOpen.Enabled = true;
-                    Tbx_RoadClose.Enabled = false;
+                    Btn_RoadOpen.Enabled = true;
+                    Btn_RoadClose.Enabled = false;
                 }
             }
             catch (Exception ex)

@@ -18,8 +18,8 @@ namespace EtcConfig
             this.Tbx_NetIp = new System.Windows.Forms.TextBox();
             this.Lbl_Port = new System.Windows.Forms.Label();
             this.Cbo_Port = new System.Windows.Forms.ComboBox();
-            this.Tbx_RoadOpen = new CCWin.SkinControl.SkinButton();
-            this.Tbx_RoadClose = new CCWin.SkinControl.SkinButton();
+            this.Btn_RoadOpen = new CCWin.SkinControl.SkinButton();
+            this.Btn_RoadClose = new CCWin.SkinControl.SkinButton();
             this.Page_Form1 = new System.Windows.Forms.TabControl();
             this.Page_Config = new System.Windows.Forms.TabPage();
             this.Grp_IPFind = new System.Windows.Forms.GroupBox();
@@ -344,8 +344,8 @@ namespace EtcConfig
             this.Grp_Connect.Controls.Add(this.Tbx_NetIp);
             this.Grp_Connect.Controls.Add(this.Lbl_Port);
             this.Grp_Connect.Controls.Add(this.Cbo_Port);
-            this.Grp_Connect.Controls.Add(this.Tbx_RoadOpen);
-            this.Grp_Connect.Controls.Add(this.Tbx_RoadClose);
+            this.Grp_Connect.Controls.Add(this.Btn_RoadOpen);
+            this.Grp_Connect.Controls.Add(this.Btn_RoadClose);
             this.Grp_Connect.Location = new System.Drawing.Point(5, 5);
             this.Grp_Connect.Name = "Grp_Connect";
             this.Grp_Connect.Size = new System.Drawing.Size(1265, 55);
@@ -408,25 +408,25 @@ namespace EtcConfig
             this.Cbo_Port.TabIndex = 5;
             this.Cbo_Port.DropDown += new System.EventHandler(this.Cbo_Port_DropDown);
             // 
-            // Tbx_RoadOpen
+            // Btn_RoadOpen
             // 
-            this.Tbx_RoadOpen.Location = new System.Drawing.Point(766, 22);
-            this.Tbx_RoadOpen.Name = "Tbx_RoadOpen";
-            this.Tbx_RoadOpen.Size = new System.Drawing.Size(85, 23);
-            this.Tbx_RoadOpen.TabIndex = 6;
-            this.Tbx_RoadOpen.Text = "连接";
-            this.Tbx_RoadOpen.UseVisualStyleBackColor = true;
-            this.Tbx_RoadOpen.Click += new System.EventHandler(this.Tbx_RoadOpen_Click);
+            this.Btn_RoadOpen.Location = new System.Drawing.Point(766, 22);
+            this.Btn_RoadOpen.Name = "Btn_RoadOpen";
+            this.Btn_RoadOpen.Size = new System.Drawing.Size(85, 23);
+            this.Btn_RoadOpen.TabIndex = 6;
+            this.Btn_RoadOpen.Text = "连接";
+            this.Btn_RoadOpen.UseVisualStyleBackColor = true;
+            this.Btn_RoadOpen.Click += new System.EventHandler(this.Btn_RoadOpen_Click);
             // 
-            // Tbx_RoadClose
+            // Btn_RoadClose
             // 
-            this.Tbx_RoadClose.Location = new System.Drawing.Point(857, 22);
-            this.Tbx_RoadClose.Name = "Tbx_RoadClose";
-            this.Tbx_RoadClose.Size = new System.Drawing.Size(85, 23);
-            this.Tbx_RoadClose.TabIndex = 7;
-            this.Tbx_RoadClose.Text = "断开";
-            this.Tbx_RoadClose.UseVisualStyleBackColor = true;
-            this.Tbx_RoadClose.Click += new System.EventHandler(this.Tbx_RoadClose_Click);
+            this.Btn_RoadClose.Location = new System.Drawing.Point(857, 22);
+            this.Btn_RoadClose.Name = "Btn_RoadClose";
+            this.Btn_RoadClose.Size = new System.Drawing.Size(85, 23);
+            this.Btn_RoadClose.TabIndex = 7;
+            this.Btn_RoadClose.Text = "断开";
+            this.Btn_RoadClose.UseVisualStyleBackColor = true;
+            this.Btn_RoadClose.Click += new System.EventHandler(this.Btn_RoadClose_Click);
             this.Cbo_Road.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             // 
             // Grp_IPFind

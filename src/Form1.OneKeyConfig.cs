@@ -420,14 +420,14 @@ namespace EtcConfig
                             Accordtxt("TCP连接失败!");
                             Log.WriteLogs("异常", ex.ToString());
                             //打开串口按钮使能
-                            Tbx_RoadOpen.Enabled = true;
-                            Tbx_RoadClose.Enabled = false;
+                            Btn_RoadOpen.Enabled = true;
+                            Btn_RoadClose.Enabled = false;
                             return;
                         }
                         // ThreadToConnect is judged only by the open button becoming disabled. The
                         // loop polls every 100 ms and gives up when m reaches 10, so the
                         // connection has about one second to come up.
-                        while (Tbx_RoadOpen.Enabled)
+                        while (Btn_RoadOpen.Enabled)
                         {
                             m++;
                             if (m >= 10)
@@ -641,12 +641,12 @@ namespace EtcConfig
                                 Accordtxt("TCP连接失败!");
                                 Log.WriteLogs("异常", ex.ToString());
                                 //打开串口按钮使能
-                                Tbx_RoadOpen.Enabled = true;
-                                Tbx_RoadClose.Enabled = false;
+                                Btn_RoadOpen.Enabled = true;
+                                Btn_RoadClose.Enabled = false;
                                 return;
                             }
                             m = 0;
-                            while (Tbx_RoadOpen.Enabled)
+                            while (Btn_RoadOpen.Enabled)
                             {
                                 m++;
                                 if (m >= 10)
@@ -858,12 +858,12 @@ namespace EtcConfig
                                 Accordtxt("TCP连接失败!");
                                 Log.WriteLogs("异常", ex.ToString());
                                 //打开串口按钮使能
-                                Tbx_RoadOpen.Enabled = true;
-                                Tbx_RoadClose.Enabled = false;
+                                Btn_RoadOpen.Enabled = true;
+                                Btn_RoadClose.Enabled = false;
                                 return;
                             }
                             m = 0;
-                            while (Tbx_RoadOpen.Enabled)
+                            while (Btn_RoadOpen.Enabled)
                             {
                                 m++;
                                 if (m >= 10)
@@ -924,16 +924,16 @@ namespace EtcConfig
                     Accordtxt("TCP断开连接设备成功!");
                     Cbo_Road.Enabled = true;
                     //打开串口按钮使能
-                    Tbx_RoadOpen.Enabled = true;
-                    Tbx_RoadClose.Enabled = false;
+                    Btn_RoadOpen.Enabled = true;
+                    Btn_RoadClose.Enabled = false;
                 }
                 else
                 {
                     Accordtxt("TCP断开连接设备失败!");
                     Cbo_Road.Enabled = true;
                     //打开串口按钮使能
-                    Tbx_RoadOpen.Enabled = true;
-                    Tbx_RoadClose.Enabled = false;
+                    Btn_RoadOpen.Enabled = true;
+                    Btn_RoadClose.Enabled = false;
                 }
                 Btn_OneKeyConfig.Enabled = true;
             }
@@ -951,16 +951,16 @@ namespace EtcConfig
                     Accordtxt("TCP断开连接设备成功!");
                     Cbo_Road.Enabled = true;
                     //打开串口按钮使能
-                    Tbx_RoadOpen.Enabled = true;
-                    Tbx_RoadClose.Enabled = false;
+                    Btn_RoadOpen.Enabled = true;
+                    Btn_RoadClose.Enabled = false;
                 }
                 else
                 {
                     Accordtxt("TCP断开连接设备失败!");
                     Cbo_Road.Enabled = true;
                     //打开串口按钮使能
-                    Tbx_RoadOpen.Enabled = true;
-                    Tbx_RoadClose.Enabled = false;
+                    Btn_RoadOpen.Enabled = true;
+                    Btn_RoadClose.Enabled = false;
                 }
                 Btn_OneKeyConfig.Enabled = true;
             } 

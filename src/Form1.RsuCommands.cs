@@ -271,7 +271,7 @@ namespace EtcConfig
                     // A disabled open button means a connection is up. Picking a different IP then
                     // only changes the text box; the live connection stays on the old address
                     // until it is reopened.
-                    if ((Tbx_RoadOpen.Enabled == false) && (Tbx_NetIp.Text != Cbx_IPFindResult.Text))
+                    if ((Btn_RoadOpen.Enabled == false) && (Tbx_NetIp.Text != Cbx_IPFindResult.Text))
                     {
                         Accordtxt("\r\n" + "当前连接: " + Tbx_NetIp.Text + "\r\n" + "未连接: " + Cbx_IPFindResult.Text + "\r\n" + "如需修改连接IP，请手动断开重连!");
                     }
@@ -425,8 +425,8 @@ namespace EtcConfig
                 Accordtxt("请重新连接TCP!");
                 if (Cbo_Road.Text == "网口")
                 {
-                    Tbx_RoadOpen.Enabled = true;
-                    Tbx_RoadClose.Enabled = false;
+                    Btn_RoadOpen.Enabled = true;
+                    Btn_RoadClose.Enabled = false;
                 }
             }
             catch (Exception ex)
@@ -1351,8 +1351,8 @@ namespace EtcConfig
                             // and m_WaitEvent is set for anyone waiting on the update.
                             Thread.Sleep(5);
                             m_FinishEvent.Reset();
-                            Tbx_RoadClose.Enabled = false;
-                            Tbx_RoadOpen.Enabled  = true;
+                            Btn_RoadClose.Enabled = false;
+                            Btn_RoadOpen.Enabled  = true;
                             Cbo_Road.Enabled = true;
 
                             QmessageS = "程序更新成功" + "\r\n";

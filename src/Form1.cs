@@ -109,12 +109,12 @@ namespace EtcConfig
 
 
         private System.Windows.Forms.GroupBox Grp_Connect;
-        private CCWin.SkinControl.SkinButton Tbx_RoadOpen;
+        private CCWin.SkinControl.SkinButton Btn_RoadOpen;
         private System.Windows.Forms.Label Lbl_Port;
         private System.Windows.Forms.Label Lbl_Road;
         private System.Windows.Forms.TextBox Tbx_NetIp;
         private System.Windows.Forms.Label Lbl_IP;
-        private CCWin.SkinControl.SkinButton Tbx_RoadClose;
+        private CCWin.SkinControl.SkinButton Btn_RoadClose;
 
         /// <summary>
         /// This is the shared log view. It is written from the serial, network and upgrade threads,
@@ -477,7 +477,7 @@ namespace EtcConfig
         private System.Windows.Forms.TabPage Page_ReadMsg;
         private System.Windows.Forms.GroupBox groupBox3;
         private System.Windows.Forms.Label label6;
-        private System.Windows.Forms.TextBox Cbx_ReadW5500_Result;
+        private System.Windows.Forms.TextBox Tbx_ReadW5500_Result;
         private System.Windows.Forms.Label Lbl_ReadW5500_Result;
         private System.Windows.Forms.ComboBox Cbx_ReadW5500_Reg;
         private System.Windows.Forms.ComboBox Cbx_ReadW5500_Port;

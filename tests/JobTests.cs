@@ -49,12 +49,12 @@ namespace EtcConfig.Tests
             Rig.Connect();
             Assert.Contains("127.0.0.1", Rig.Text("Grp_Connect"));
             int mark = Rig.Mark();
-            Rig.Click("Tbx_RoadClose");
+            Rig.Click("Btn_RoadClose");
             Rig.AssertLog(mark, "TCP断开连接设备成功!");
 
             Rig.SetText("Tbx_NetIp", "127.0.0.2");
             mark = Rig.Mark();
-            Rig.Click("Tbx_RoadOpen");
+            Rig.Click("Btn_RoadOpen");
             Rig.AssertLog(mark, "TCP连接失败！");
             Assert.Equal("通信", Rig.Text("Grp_Connect"));
 
@@ -62,7 +62,7 @@ namespace EtcConfig.Tests
             mark = Rig.Mark();
             Rig.Device.Drop();
             Rig.AssertLog(mark, "TCP连接被迫断开!");
-            Assert.True(Rig.Get<Control>("Tbx_RoadOpen").Enabled);
+            Assert.True(Rig.Get<Control>("Btn_RoadOpen").Enabled);
 
             Rig.SetIndex("Cbo_Road", 0);
             Assert.True(Rig.Get<Control>("Cbo_Port").Visible);
@@ -312,7 +312,7 @@ namespace EtcConfig.Tests
 
             // 连不上时一键配置停止，按钮恢复可用
             Rig.Connect();
-            Rig.Click("Tbx_RoadClose");
+            Rig.Click("Btn_RoadClose");
             Rig.SetText("Tbx_IP", "127.0.0.2");
             int mark = Rig.Mark();
             Rig.Click("Btn_OneKeyConfig");
@@ -508,7 +508,7 @@ namespace EtcConfig.Tests
         {
             Rig.Connect();
             Rig.Device.LastToolTime = DateTime.MinValue;
-            Rig.Click("Tbx_RoadClose");
+            Rig.Click("Btn_RoadClose");
             Rig.Connect();
             for (int t = 0; t < 3000 && Rig.Device.LastToolTime == DateTime.MinValue; t += 50)
             {

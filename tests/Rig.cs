@@ -195,13 +195,13 @@ namespace EtcConfig.Tests
         public static void Connect()
         {
             System.Net.Sockets.Socket s = Get<System.Net.Sockets.Socket>("RSUsockClient");
-            if (s != null && s.Connected && !Get<Control>("Tbx_RoadOpen").Enabled)
+            if (s != null && s.Connected && !Get<Control>("Btn_RoadOpen").Enabled)
             {
                 return;
             }
             SetText("Tbx_NetIp", "127.0.0.1");
             int mark = Mark();
-            Click("Tbx_RoadOpen");
+            Click("Btn_RoadOpen");
             AssertLog(mark, "TCP连接成功！");
             Thread.Sleep(200);
         }
