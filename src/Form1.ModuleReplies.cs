@@ -1042,34 +1042,33 @@ namespace EtcConfig
             {
                 // The cast assumes this handler is attached only to GroupBox controls. Any other
                 // sender throws, and the error is logged.
-                GroupBox aa = (GroupBox)sender;
+                GroupBox gbx = (GroupBox)sender;
                 // Custom frame: the background is cleared, the caption is drawn at x = 10, and the
                 // border lines are drawn at half the caption height. The top line is split into
                 // 1..8 and (caption width + 8)..(width - 2), so it does not run through the
                 // caption. The right and bottom edges sit at width - 2 and height - 2 so that they
                 // stay inside the client area.
-                e.Graphics.Clear(aa.BackColor);
-                e.Graphics.DrawString(aa.Text, aa.Font,
-                Brushes.Black, (float)(10), (float)1);
+                e.Graphics.Clear(gbx.BackColor);
+                e.Graphics.DrawString(gbx.Text, gbx.Font,
+                Brushes.Black, 10, 1);
 
-                SizeF stringSize = new SizeF();
-                stringSize = e.Graphics.MeasureString(aa.Text, aa.Font);
+                SizeF stringSize = e.Graphics.MeasureString(gbx.Text, gbx.Font);
                 e.Graphics.DrawLine(System.Drawing.Pens.DarkGray,
-                    (float)(1), (float)(stringSize.Height / 2), (float)(8), (float)(stringSize.Height / 2));
+                    1, stringSize.Height / 2, 8, stringSize.Height / 2);
 
-
-                e.Graphics.DrawLine(System.Drawing.Pens.DarkGray,
-                (float)(stringSize.Width + 8), (float)(stringSize.Height / 2), (float)(aa.Width - 2),
-                (float)(stringSize.Height / 2));
 
                 e.Graphics.DrawLine(System.Drawing.Pens.DarkGray,
-                (float)(1), (float)(stringSize.Height / 2), (float)(1), (float)(aa.Height - 2));
+                stringSize.Width + 8, stringSize.Height / 2, gbx.Width - 2,
+                stringSize.Height / 2);
 
                 e.Graphics.DrawLine(System.Drawing.Pens.DarkGray,
-                1, aa.Height - 2, aa.Width - 2, aa.Height - 2);
+                1, stringSize.Height / 2, 1, gbx.Height - 2);
 
                 e.Graphics.DrawLine(System.Drawing.Pens.DarkGray,
-                (float)(aa.Width - 2), (float)(stringSize.Height / 2), (float)(aa.Width - 2), (float)(aa.Height - 2));
+                1, gbx.Height - 2, gbx.Width - 2, gbx.Height - 2);
+
+                e.Graphics.DrawLine(System.Drawing.Pens.DarkGray,
+                gbx.Width - 2, stringSize.Height / 2, gbx.Width - 2, gbx.Height - 2);
             }
             catch (Exception ex)
             {
@@ -1086,31 +1085,30 @@ namespace EtcConfig
         {
             try
             {
-                GroupBox aa = (GroupBox)sender;
+                GroupBox gbx = (GroupBox)sender;
                 // Same frame drawing as the connection group: a caption gap in the top edge, with
                 // the border at half the caption height.
-                e.Graphics.Clear(aa.BackColor);
-                e.Graphics.DrawString(aa.Text, aa.Font,
-                Brushes.Black, (float)(10), (float)1);
+                e.Graphics.Clear(gbx.BackColor);
+                e.Graphics.DrawString(gbx.Text, gbx.Font,
+                Brushes.Black, 10, 1);
 
-                SizeF stringSize = new SizeF();
-                stringSize = e.Graphics.MeasureString(aa.Text, aa.Font);
+                SizeF stringSize = e.Graphics.MeasureString(gbx.Text, gbx.Font);
                 e.Graphics.DrawLine(System.Drawing.Pens.DarkGray,
-                    (float)(1), (float)(stringSize.Height / 2), (float)(8), (float)(stringSize.Height / 2));
+                    1, stringSize.Height / 2, 8, stringSize.Height / 2);
 
-
-                e.Graphics.DrawLine(System.Drawing.Pens.DarkGray,
-                (float)(stringSize.Width + 8), (float)(stringSize.Height / 2), (float)(aa.Width - 2),
-                (float)(stringSize.Height / 2));
 
                 e.Graphics.DrawLine(System.Drawing.Pens.DarkGray,
-                (float)(1), (float)(stringSize.Height / 2), (float)(1), (float)(aa.Height - 2));
+                stringSize.Width + 8, stringSize.Height / 2, gbx.Width - 2,
+                stringSize.Height / 2);
 
                 e.Graphics.DrawLine(System.Drawing.Pens.DarkGray,
-                1, aa.Height - 2, aa.Width - 2, aa.Height - 2);
+                1, stringSize.Height / 2, 1, gbx.Height - 2);
 
                 e.Graphics.DrawLine(System.Drawing.Pens.DarkGray,
-                (float)(aa.Width - 2), (float)(stringSize.Height / 2), (float)(aa.Width - 2), (float)(aa.Height - 2));
+                1, gbx.Height - 2, gbx.Width - 2, gbx.Height - 2);
+
+                e.Graphics.DrawLine(System.Drawing.Pens.DarkGray,
+                gbx.Width - 2, stringSize.Height / 2, gbx.Width - 2, gbx.Height - 2);
             }
             catch (Exception ex)
             {
@@ -1127,30 +1125,29 @@ namespace EtcConfig
         {
             try
             {
-                GroupBox aa = (GroupBox)sender;
+                GroupBox gbx = (GroupBox)sender;
                 // Same frame drawing as the connection group.
-                e.Graphics.Clear(aa.BackColor);
-                e.Graphics.DrawString(aa.Text, aa.Font,
-                Brushes.Black, (float)(10), (float)1);
+                e.Graphics.Clear(gbx.BackColor);
+                e.Graphics.DrawString(gbx.Text, gbx.Font,
+                Brushes.Black, 10, 1);
 
-                SizeF stringSize = new SizeF();
-                stringSize = e.Graphics.MeasureString(aa.Text, aa.Font);
+                SizeF stringSize = e.Graphics.MeasureString(gbx.Text, gbx.Font);
                 e.Graphics.DrawLine(System.Drawing.Pens.DarkGray,
-                    (float)(1), (float)(stringSize.Height / 2), (float)(8), (float)(stringSize.Height / 2));
+                    1, stringSize.Height / 2, 8, stringSize.Height / 2);
 
-
-                e.Graphics.DrawLine(System.Drawing.Pens.DarkGray,
-                (float)(stringSize.Width + 8), (float)(stringSize.Height / 2), (float)(aa.Width - 2),
-                (float)(stringSize.Height / 2));
 
                 e.Graphics.DrawLine(System.Drawing.Pens.DarkGray,
-                (float)(1), (float)(stringSize.Height / 2), (float)(1), (float)(aa.Height - 2));
+                stringSize.Width + 8, stringSize.Height / 2, gbx.Width - 2,
+                stringSize.Height / 2);
 
                 e.Graphics.DrawLine(System.Drawing.Pens.DarkGray,
-                1, aa.Height - 2, aa.Width - 2, aa.Height - 2);
+                1, stringSize.Height / 2, 1, gbx.Height - 2);
 
                 e.Graphics.DrawLine(System.Drawing.Pens.DarkGray,
-                (float)(aa.Width - 2), (float)(stringSize.Height / 2), (float)(aa.Width - 2), (float)(aa.Height - 2));
+                1, gbx.Height - 2, gbx.Width - 2, gbx.Height - 2);
+
+                e.Graphics.DrawLine(System.Drawing.Pens.DarkGray,
+                gbx.Width - 2, stringSize.Height / 2, gbx.Width - 2, gbx.Height - 2);
             }
             catch (Exception ex)
             {
@@ -1167,30 +1164,29 @@ namespace EtcConfig
         {
             try
             {
-                GroupBox aa = (GroupBox)sender;
+                GroupBox gbx = (GroupBox)sender;
                 // Same frame drawing as the connection group.
-                e.Graphics.Clear(aa.BackColor);
-                e.Graphics.DrawString(aa.Text, aa.Font,
-                Brushes.Black, (float)(10), (float)1);
+                e.Graphics.Clear(gbx.BackColor);
+                e.Graphics.DrawString(gbx.Text, gbx.Font,
+                Brushes.Black, 10, 1);
 
-                SizeF stringSize = new SizeF();
-                stringSize = e.Graphics.MeasureString(aa.Text, aa.Font);
+                SizeF stringSize = e.Graphics.MeasureString(gbx.Text, gbx.Font);
                 e.Graphics.DrawLine(System.Drawing.Pens.DarkGray,
-                    (float)(1), (float)(stringSize.Height / 2), (float)(8), (float)(stringSize.Height / 2));
+                    1, stringSize.Height / 2, 8, stringSize.Height / 2);
 
-
-                e.Graphics.DrawLine(System.Drawing.Pens.DarkGray,
-                (float)(stringSize.Width + 8), (float)(stringSize.Height / 2), (float)(aa.Width - 2),
-                (float)(stringSize.Height / 2));
 
                 e.Graphics.DrawLine(System.Drawing.Pens.DarkGray,
-                (float)(1), (float)(stringSize.Height / 2), (float)(1), (float)(aa.Height - 2));
+                stringSize.Width + 8, stringSize.Height / 2, gbx.Width - 2,
+                stringSize.Height / 2);
 
                 e.Graphics.DrawLine(System.Drawing.Pens.DarkGray,
-                1, aa.Height - 2, aa.Width - 2, aa.Height - 2);
+                1, stringSize.Height / 2, 1, gbx.Height - 2);
 
                 e.Graphics.DrawLine(System.Drawing.Pens.DarkGray,
-                (float)(aa.Width - 2), (float)(stringSize.Height / 2), (float)(aa.Width - 2), (float)(aa.Height - 2));
+                1, gbx.Height - 2, gbx.Width - 2, gbx.Height - 2);
+
+                e.Graphics.DrawLine(System.Drawing.Pens.DarkGray,
+                gbx.Width - 2, stringSize.Height / 2, gbx.Width - 2, gbx.Height - 2);
             }
             catch (Exception ex)
             {
@@ -1207,30 +1203,29 @@ namespace EtcConfig
         {
             try
             {
-                GroupBox aa = (GroupBox)sender;
+                GroupBox gbx = (GroupBox)sender;
                 // Same frame drawing as the connection group.
-                e.Graphics.Clear(aa.BackColor);
-                e.Graphics.DrawString(aa.Text, aa.Font,
-                Brushes.Black, (float)(10), (float)1);
+                e.Graphics.Clear(gbx.BackColor);
+                e.Graphics.DrawString(gbx.Text, gbx.Font,
+                Brushes.Black, 10, 1);
 
-                SizeF stringSize = new SizeF();
-                stringSize = e.Graphics.MeasureString(aa.Text, aa.Font);
+                SizeF stringSize = e.Graphics.MeasureString(gbx.Text, gbx.Font);
                 e.Graphics.DrawLine(System.Drawing.Pens.DarkGray,
-                    (float)(1), (float)(stringSize.Height / 2), (float)(8), (float)(stringSize.Height / 2));
+                    1, stringSize.Height / 2, 8, stringSize.Height / 2);
 
-
-                e.Graphics.DrawLine(System.Drawing.Pens.DarkGray,
-                (float)(stringSize.Width + 8), (float)(stringSize.Height / 2), (float)(aa.Width - 2),
-                (float)(stringSize.Height / 2));
 
                 e.Graphics.DrawLine(System.Drawing.Pens.DarkGray,
-                (float)(1), (float)(stringSize.Height / 2), (float)(1), (float)(aa.Height - 2));
+                stringSize.Width + 8, stringSize.Height / 2, gbx.Width - 2,
+                stringSize.Height / 2);
 
                 e.Graphics.DrawLine(System.Drawing.Pens.DarkGray,
-                1, aa.Height - 2, aa.Width - 2, aa.Height - 2);
+                1, stringSize.Height / 2, 1, gbx.Height - 2);
 
                 e.Graphics.DrawLine(System.Drawing.Pens.DarkGray,
-                (float)(aa.Width - 2), (float)(stringSize.Height / 2), (float)(aa.Width - 2), (float)(aa.Height - 2));
+                1, gbx.Height - 2, gbx.Width - 2, gbx.Height - 2);
+
+                e.Graphics.DrawLine(System.Drawing.Pens.DarkGray,
+                gbx.Width - 2, stringSize.Height / 2, gbx.Width - 2, gbx.Height - 2);
             }
             catch (Exception ex)
             {
@@ -1247,30 +1242,29 @@ namespace EtcConfig
         {
             try
             {
-                GroupBox aa = (GroupBox)sender;
+                GroupBox gbx = (GroupBox)sender;
                 // Same frame drawing as the connection group.
-                e.Graphics.Clear(aa.BackColor);
-                e.Graphics.DrawString(aa.Text, aa.Font,
-                Brushes.Black, (float)(10), (float)1);
+                e.Graphics.Clear(gbx.BackColor);
+                e.Graphics.DrawString(gbx.Text, gbx.Font,
+                Brushes.Black, 10, 1);
 
-                SizeF stringSize = new SizeF();
-                stringSize = e.Graphics.MeasureString(aa.Text, aa.Font);
+                SizeF stringSize = e.Graphics.MeasureString(gbx.Text, gbx.Font);
                 e.Graphics.DrawLine(System.Drawing.Pens.DarkGray,
-                    (float)(1), (float)(stringSize.Height / 2), (float)(8), (float)(stringSize.Height / 2));
+                    1, stringSize.Height / 2, 8, stringSize.Height / 2);
 
-
-                e.Graphics.DrawLine(System.Drawing.Pens.DarkGray,
-                (float)(stringSize.Width + 8), (float)(stringSize.Height / 2), (float)(aa.Width - 2),
-                (float)(stringSize.Height / 2));
 
                 e.Graphics.DrawLine(System.Drawing.Pens.DarkGray,
-                (float)(1), (float)(stringSize.Height / 2), (float)(1), (float)(aa.Height - 2));
+                stringSize.Width + 8, stringSize.Height / 2, gbx.Width - 2,
+                stringSize.Height / 2);
 
                 e.Graphics.DrawLine(System.Drawing.Pens.DarkGray,
-                1, aa.Height - 2, aa.Width - 2, aa.Height - 2);
+                1, stringSize.Height / 2, 1, gbx.Height - 2);
 
                 e.Graphics.DrawLine(System.Drawing.Pens.DarkGray,
-                (float)(aa.Width - 2), (float)(stringSize.Height / 2), (float)(aa.Width - 2), (float)(aa.Height - 2));
+                1, gbx.Height - 2, gbx.Width - 2, gbx.Height - 2);
+
+                e.Graphics.DrawLine(System.Drawing.Pens.DarkGray,
+                gbx.Width - 2, stringSize.Height / 2, gbx.Width - 2, gbx.Height - 2);
             }
             catch (Exception ex)
             {
@@ -1287,30 +1281,29 @@ namespace EtcConfig
         {
             try
             {
-                GroupBox aa = (GroupBox)sender;
+                GroupBox gbx = (GroupBox)sender;
                 // Same frame drawing as the connection group.
-                e.Graphics.Clear(aa.BackColor);
-                e.Graphics.DrawString(aa.Text, aa.Font,
-                Brushes.Black, (float)(10), (float)1);
+                e.Graphics.Clear(gbx.BackColor);
+                e.Graphics.DrawString(gbx.Text, gbx.Font,
+                Brushes.Black, 10, 1);
 
-                SizeF stringSize = new SizeF();
-                stringSize = e.Graphics.MeasureString(aa.Text, aa.Font);
+                SizeF stringSize = e.Graphics.MeasureString(gbx.Text, gbx.Font);
                 e.Graphics.DrawLine(System.Drawing.Pens.DarkGray,
-                    (float)(1), (float)(stringSize.Height / 2), (float)(8), (float)(stringSize.Height / 2));
+                    1, stringSize.Height / 2, 8, stringSize.Height / 2);
 
-
-                e.Graphics.DrawLine(System.Drawing.Pens.DarkGray,
-                (float)(stringSize.Width + 8), (float)(stringSize.Height / 2), (float)(aa.Width - 2),
-                (float)(stringSize.Height / 2));
 
                 e.Graphics.DrawLine(System.Drawing.Pens.DarkGray,
-                (float)(1), (float)(stringSize.Height / 2), (float)(1), (float)(aa.Height - 2));
+                stringSize.Width + 8, stringSize.Height / 2, gbx.Width - 2,
+                stringSize.Height / 2);
 
                 e.Graphics.DrawLine(System.Drawing.Pens.DarkGray,
-                1, aa.Height - 2, aa.Width - 2, aa.Height - 2);
+                1, stringSize.Height / 2, 1, gbx.Height - 2);
 
                 e.Graphics.DrawLine(System.Drawing.Pens.DarkGray,
-                (float)(aa.Width - 2), (float)(stringSize.Height / 2), (float)(aa.Width - 2), (float)(aa.Height - 2));
+                1, gbx.Height - 2, gbx.Width - 2, gbx.Height - 2);
+
+                e.Graphics.DrawLine(System.Drawing.Pens.DarkGray,
+                gbx.Width - 2, stringSize.Height / 2, gbx.Width - 2, gbx.Height - 2);
             }
             catch (Exception ex)
             {
@@ -1327,30 +1320,29 @@ namespace EtcConfig
         {
             try
             {
-                GroupBox aa = (GroupBox)sender;
+                GroupBox gbx = (GroupBox)sender;
                 // Same frame drawing as the connection group.
-                e.Graphics.Clear(aa.BackColor);
-                e.Graphics.DrawString(aa.Text, aa.Font,
-                Brushes.Black, (float)(10), (float)1);
+                e.Graphics.Clear(gbx.BackColor);
+                e.Graphics.DrawString(gbx.Text, gbx.Font,
+                Brushes.Black, 10, 1);
 
-                SizeF stringSize = new SizeF();
-                stringSize = e.Graphics.MeasureString(aa.Text, aa.Font);
+                SizeF stringSize = e.Graphics.MeasureString(gbx.Text, gbx.Font);
                 e.Graphics.DrawLine(System.Drawing.Pens.DarkGray,
-                    (float)(1), (float)(stringSize.Height / 2), (float)(8), (float)(stringSize.Height / 2));
+                    1, stringSize.Height / 2, 8, stringSize.Height / 2);
 
-
-                e.Graphics.DrawLine(System.Drawing.Pens.DarkGray,
-                (float)(stringSize.Width + 8), (float)(stringSize.Height / 2), (float)(aa.Width - 2),
-                (float)(stringSize.Height / 2));
 
                 e.Graphics.DrawLine(System.Drawing.Pens.DarkGray,
-                (float)(1), (float)(stringSize.Height / 2), (float)(1), (float)(aa.Height - 2));
+                stringSize.Width + 8, stringSize.Height / 2, gbx.Width - 2,
+                stringSize.Height / 2);
 
                 e.Graphics.DrawLine(System.Drawing.Pens.DarkGray,
-                1, aa.Height - 2, aa.Width - 2, aa.Height - 2);
+                1, stringSize.Height / 2, 1, gbx.Height - 2);
 
                 e.Graphics.DrawLine(System.Drawing.Pens.DarkGray,
-                (float)(aa.Width - 2), (float)(stringSize.Height / 2), (float)(aa.Width - 2), (float)(aa.Height - 2));
+                1, gbx.Height - 2, gbx.Width - 2, gbx.Height - 2);
+
+                e.Graphics.DrawLine(System.Drawing.Pens.DarkGray,
+                gbx.Width - 2, stringSize.Height / 2, gbx.Width - 2, gbx.Height - 2);
             }
             catch (Exception ex)
             {
