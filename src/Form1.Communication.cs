@@ -793,7 +793,7 @@ namespace EtcConfig
                                 {
                                         Accordtxt("TCP交易端口连接中，请稍等...！");
                                         string showip;
-                                        showip = Tbx_NetIp.Text.ToString().Trim();
+                                        showip = Tbx_NetIp.Text.Trim();
                                         if (TradeRSUNetOpen(showip, TradePORT) == true)
                                         {
                                                 Accordtxt("TCP连接成功！");
@@ -1250,7 +1250,7 @@ namespace EtcConfig
                                                 // DataGroup.ConvertDateTimeInt and
                                                 // Global.String_to_hex.
                                                 byte[] midBuf = new byte[6] { 0xc9, 0x00, 0x00, 0x00, 0x00, 0x00 };
-                                                byte[] time = Global.String_to_hex(Global.int_to_string(DataGroup.ConvertDateTimeInt(DateTime.Now)).ToString(), 4);
+                                                byte[] time = Global.String_to_hex(Global.int_to_string(DataGroup.ConvertDateTimeInt(DateTime.Now)), 4);
                                                 midBuf[2] = time[0];
                                                 midBuf[3] = time[1];
                                                 midBuf[4] = time[2];

@@ -618,7 +618,7 @@ namespace EtcConfig
                     Btn_RoadClose.Enabled = false;
                 }));
                 Accordtxt("TCP连接中，请稍等...！");
-                string host = Tbx_NetIp.Text.ToString().Trim();
+                string host = Tbx_NetIp.Text.Trim();
                 // The outcome decides the button state: on success only close is enabled, and on
                 // failure open is enabled again and the mode can be changed.
                 if (RSUOpenDev(host, PORT))

@@ -113,7 +113,7 @@ namespace EtcConfig
                                 buff[7 + buff[6]] = 0x00;
                                 // Length-prefixed text: buff[6] holds the byte count and the text
                                 // starts at offset 7. A length of 0 yields an empty string.
-                                Accordtxt("位置查询为：  " + System.Text.Encoding.ASCII.GetString(buff, 7, (int)(buff[6])));
+                                Accordtxt("位置查询为：  " + System.Text.Encoding.ASCII.GetString(buff, 7, buff[6]));
                             }
                             else
                             {
@@ -125,7 +125,7 @@ namespace EtcConfig
                         {
                             if (buff[5] == 0x00)
                             {
-                                Accordtxt("信号强度为：  " + System.Text.Encoding.ASCII.GetString(buff, 7, (int)(buff[6])));
+                                Accordtxt("信号强度为：  " + System.Text.Encoding.ASCII.GetString(buff, 7, buff[6]));
                             }
                             else
                             {
@@ -137,7 +137,7 @@ namespace EtcConfig
                         {
                             if (buff[5] == 0x00)
                             {
-                                Accordtxt("服务商为：  " + System.Text.Encoding.ASCII.GetString(buff, 7, (int)(buff[6])));
+                                Accordtxt("服务商为：  " + System.Text.Encoding.ASCII.GetString(buff, 7, buff[6]));
                             }
                             else
                             {
@@ -184,7 +184,7 @@ namespace EtcConfig
                             {
                                 // g_4GUrl is assigned before m_FindEvent is set, so that a thread
                                 // released by the event sees the new domain.
-                                g_4GUrl = System.Text.Encoding.ASCII.GetString(buff, 7, (int)(buff[6]));
+                                g_4GUrl = System.Text.Encoding.ASCII.GetString(buff, 7, buff[6]);
                                 Accordtxt("域名为：  " + g_4GUrl);
                                 m_FindEvent.Set();
                             }
@@ -203,7 +203,7 @@ namespace EtcConfig
                         {
                             if (buff[5] == 0x00)
                             {
-                                Accordtxt("模块信息查询为：  " + System.Text.Encoding.ASCII.GetString(buff, 7, (int)(buff[6])));
+                                Accordtxt("模块信息查询为：  " + System.Text.Encoding.ASCII.GetString(buff, 7, buff[6]));
                             }
                             else
                             {
@@ -651,7 +651,7 @@ namespace EtcConfig
                     case 0x01:
                         {
                             string aa = "\r\n服务器参数IP地址： ";
-                            aa += Global.ByteToIP(buff, 11).ToString();
+                            aa += Global.ByteToIP(buff, 11);
                             aa += "\r\n服务器参数端口号： ";
                             // The port is big-endian in buff[15..16], and the IP address comes
                             // from offset 11 via Global.ByteToIP. For example, port bytes 1F 90
@@ -661,7 +661,7 @@ namespace EtcConfig
                             Accordtxt(aa);
                             // The received address and port are copied into the text boxes so the
                             // user can edit and send them back.
-                            Tbx_AccountIP.Text = Global.ByteToIP(buff, 11).ToString();
+                            Tbx_AccountIP.Text = Global.ByteToIP(buff, 11);
                             Tbx_AccountPort.Text = j.ToString();
                         }
                         break;
@@ -759,8 +759,8 @@ namespace EtcConfig
                             // The account length is in buff[5] and the password length in buff[6].
                             // The account starts at offset 7 and the password follows immediately
                             // after it. For example, lengths 4 and 6 place the password at 11..16.
-                            Accordtxt("MQTT账号为：" + System.Text.Encoding.ASCII.GetString(buff, 7, (int)(buff[5])));
-                            Accordtxt("MQTT密码为：" + System.Text.Encoding.ASCII.GetString(buff, 7+(int)(buff[5]), (int)(buff[6])));
+                            Accordtxt("MQTT账号为：" + System.Text.Encoding.ASCII.GetString(buff, 7, buff[5]));
+                            Accordtxt("MQTT密码为：" + System.Text.Encoding.ASCII.GetString(buff, 7+buff[5], buff[6]));
                         }
                         break;
                     case 0x08:
@@ -840,8 +840,8 @@ namespace EtcConfig
                         Tbx_PlateIdentifyType.Text = System.Text.Encoding.Default.GetString(buff, read_pos, 1);
                         aa += "\r\n    站点名称： ";
                         read_pos += 1;
-                        aa += System.Text.Encoding.Default.GetString(buff, read_pos, (int)buff[8]);
-                        Tbx_SiteName.Text = System.Text.Encoding.Default.GetString(buff, read_pos, (int)buff[8]);
+                        aa += System.Text.Encoding.Default.GetString(buff, read_pos, buff[8]);
+                        Tbx_SiteName.Text = System.Text.Encoding.Default.GetString(buff, read_pos, buff[8]);
                         aa += "\r\n  合作方标识： ";
                         read_pos += buff[8];
                         aa += System.Text.Encoding.Default.GetString(buff, read_pos, 1);

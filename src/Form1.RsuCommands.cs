@@ -25,7 +25,7 @@ namespace EtcConfig
 
                 foreach (string lip in GetLocalIpv4())
                 {
-                    g_LocalIpv4[g_LocalIpv4Num] = lip.ToString();//保存初始IP
+                    g_LocalIpv4[g_LocalIpv4Num] = lip;//保存初始IP
 
                     int n = Global.SubstringCount(lip, ".");
                     // Only entries with three dots get a broadcast address. For other entries the
@@ -42,7 +42,7 @@ namespace EtcConfig
             }
             catch (Exception ex)
             {
-                Log.WriteLogs("异常", ex.Message.ToString());
+                Log.WriteLogs("异常", ex.Message);
             }
         }
 
@@ -70,7 +70,7 @@ namespace EtcConfig
             }
             catch (Exception ex)
             {
-                Log.WriteLogs("异常", ex.Message.ToString());
+                Log.WriteLogs("异常", ex.Message);
                 // 发送失败也关闭本次的套接字
                 if (sckUDP != null)
                 {
@@ -123,7 +123,7 @@ namespace EtcConfig
             {
                 g_KeepSearchIP = false;
                 Accordtxt("IP搜索失败!");
-                Log.WriteLogs("异常", ex.Message.ToString());
+                Log.WriteLogs("异常", ex.Message);
             }
         }
         //搜索IP线程
@@ -196,9 +196,9 @@ namespace EtcConfig
                                 // Reply layout from offset 2: IP at 2, subnet mask at 6, gateway
                                 // at 10, each 4 bytes. MAC is 6 bytes at 14, and the SN is 16
                                 // ASCII bytes at 20.
-                                sit = sit + "  IP地址:" + Global.ByteToIP(buffer, 2).ToString() + "\r\n";
-                                sit = sit + "    子网:" + Global.ByteToIP(buffer, 6).ToString() + "\r\n";
-                                sit = sit + "    网关:" + Global.ByteToIP(buffer, 10).ToString() + "\r\n";
+                                sit = sit + "  IP地址:" + Global.ByteToIP(buffer, 2) + "\r\n";
+                                sit = sit + "    子网:" + Global.ByteToIP(buffer, 6) + "\r\n";
+                                sit = sit + "    网关:" + Global.ByteToIP(buffer, 10) + "\r\n";
                                 Array.Copy(buffer, 14, ipbuf, 0, 6);
                                 sit = sit + " MAC地址:" + Global.Hex_to_string(ipbuf, 6) + "\r\n";
 
@@ -221,7 +221,7 @@ namespace EtcConfig
                                     // the row is filled.
                                     g_SearchIP[g_SearchIPSum, i] = t_Buf[i];//保存数据
                                 }
-                                Cbx_IPFindResult.Items.Add(Global.ByteToIP(buffer, 2).ToString());
+                                Cbx_IPFindResult.Items.Add(Global.ByteToIP(buffer, 2));
                                 if (Cbx_IPFindResult.Items.Count > 0)
                                 {
                                     Cbx_IPFindResult.SelectedIndex = 0;
@@ -257,7 +257,7 @@ namespace EtcConfig
             {
                 g_KeepSearchIP = false;
                 Accordtxt("IP搜索socket异常!");
-                Log.WriteLogs("异常", ex.Message.ToString());
+                Log.WriteLogs("异常", ex.Message);
             }
         }
 

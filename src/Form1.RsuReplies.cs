@@ -488,7 +488,7 @@ namespace EtcConfig
                         else if (g_CertRecFlag == 5)
                         {
                             // Byte 5 is shown as the raw step number, whatever its value.
-                            Accordtxt("4G初始化步骤为： " + (buff[5]).ToString());
+                            Accordtxt("4G初始化步骤为： " + buff[5].ToString());
                         }
                         break;
 
@@ -925,7 +925,7 @@ namespace EtcConfig
                         }
                         break;
                     case 0xBC:
-                        Accordtxt("httpIP地址为: " + Global.ByteToIP(buff, 5).ToString());
+                        Accordtxt("httpIP地址为: " + Global.ByteToIP(buff, 5));
                         // The port is big-endian in bytes 9..10. For example, 1F 90 gives 8080.
                         Accordtxt("端口为: " + ((buff[9] << 8) | buff[10]).ToString());
                         // Byte 11 holds the interface name length, and the ASCII name follows from
@@ -938,12 +938,12 @@ namespace EtcConfig
                     case 0xC2:
                         // Address, mask and gateway are 4 bytes each, at offsets 5, 9 and 13. They
                         // are both shown and written into the fields.
-                        Accordtxt("RSUIP  地址:" + Global.ByteToIP(buff, 5).ToString());
-                        Accordtxt("RSU子网掩码:" + Global.ByteToIP(buff, 9).ToString());
-                        Accordtxt("RSU    网关:" + Global.ByteToIP(buff, 13).ToString());
-                        Tbx_IPAddress.Text = Global.ByteToIP(buff, 5).ToString();
-                        Tbx_SubNet.Text = Global.ByteToIP(buff, 9).ToString();
-                        Tbx_Gate.Text = Global.ByteToIP(buff, 13).ToString();
+                        Accordtxt("RSUIP  地址:" + Global.ByteToIP(buff, 5));
+                        Accordtxt("RSU子网掩码:" + Global.ByteToIP(buff, 9));
+                        Accordtxt("RSU    网关:" + Global.ByteToIP(buff, 13));
+                        Tbx_IPAddress.Text = Global.ByteToIP(buff, 5);
+                        Tbx_SubNet.Text = Global.ByteToIP(buff, 9);
+                        Tbx_Gate.Text = Global.ByteToIP(buff, 13);
                         break;
                     case 0xC3:
                         if ((buff[5] | buff[6] | buff[7] | buff[8]) == 0)
