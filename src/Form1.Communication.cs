@@ -573,8 +573,6 @@ namespace EtcConfig
                         {
                                 byte[] revBuf = new byte[4096];
                                 int recvLen = -1;
-                                // tmp is allocated but never used in this loop.
-                                byte[] tmp = new byte[BLOCKSIZE];
 
                                 while (RSUkeepRecvData)
                                 {
@@ -750,7 +748,6 @@ namespace EtcConfig
                         {
                                 byte[] revBuf = new byte[4096];
                                 int recvLen = -1;
-                                byte[] tmp = new byte[BLOCKSIZE];
 
                                 while (TradeRSUkeepRecvData)
                                 {
@@ -792,8 +789,7 @@ namespace EtcConfig
                                 if (Btn_TradePortCon.Text == "连接")
                                 {
                                         Accordtxt("TCP交易端口连接中，请稍等...！");
-                                        string showip;
-                                        showip = Tbx_NetIp.Text.Trim();
+                                        string showip = Tbx_NetIp.Text.Trim();
                                         if (TradeRSUNetOpen(showip, TradePORT) == true)
                                         {
                                                 Accordtxt("TCP连接成功！");

@@ -844,8 +844,7 @@ namespace EtcConfig
                     {
                         gat[2] = ip[2];
                         gat[3] = "1";
-                        string tmpgat = string.Join(".", gat);
-                        Tbx_Gate.Text = tmpgat;
+                        Tbx_Gate.Text = string.Join(".", gat);
                     }
                 }
             }

@@ -260,7 +260,6 @@ namespace EtcConfig
                     // Each certificate picker writes to its own box; all three share
                     // g_SPEMFilenameBuf, so the last pick overwrites the earlier name.
                     Tbx_CACert.Text = LoadFile.FileName;
-                    int idx = path.IndexOf("\\");
                     string pathwin = Path.GetFileName(path);
                     byte[] bytefilename = Encoding.Default.GetBytes(pathwin);
                     // The length is counted in characters, but the copy is in Default-encoded
@@ -293,7 +292,6 @@ namespace EtcConfig
                 {
                     path = LoadFile.FileName;
                     Tbx_KeyCert.Text = LoadFile.FileName;
-                    int idx = path.IndexOf("\\");
                     string pathwin = Path.GetFileName(path);
                     byte[] bytefilename = Encoding.Default.GetBytes(pathwin);
                     g_pemnumelen = pathwin.Length;
@@ -322,7 +320,6 @@ namespace EtcConfig
                 {
                     path = LoadFile.FileName;
                     Tbx_CertCert.Text = LoadFile.FileName;
-                    int idx = path.IndexOf("\\");
                     string pathwin = Path.GetFileName(path);
                     byte[] bytefilename = Encoding.Default.GetBytes(pathwin);
                     g_pemnumelen = pathwin.Length;
@@ -386,8 +383,7 @@ namespace EtcConfig
                 bool result = false;
                 // m counts the polls of a connect wait; it is set back to 0 before each reconnect,
                 // so every wait gets its full ten polls.
-                int m;
-                m = 0;
+                int m = 0;
                 byte[] Cmdbuf = new byte[128];
                 int Cmdlen = 0;
                 result = CheckTogether();

@@ -191,8 +191,7 @@ namespace EtcConfig
                                 #endregion
 
                                 #region 添加数据
-                                string sit = "";
-                                sit = "\r\n接收到远端IP  " + m_EptPeer.ToString() + "  UDP数据: \r\n";
+                                string sit = "\r\n接收到远端IP  " + m_EptPeer.ToString() + "  UDP数据: \r\n";
                                 // Reply layout from offset 2: IP at 2, subnet mask at 6, gateway
                                 // at 10, each 4 bytes. MAC is 6 bytes at 14, and the SN is 16
                                 // ASCII bytes at 20.
@@ -360,7 +359,6 @@ namespace EtcConfig
         {
             try
             {
-                byte[] SN = new byte[16];
                 byte[] Buf = new byte[128];
                 int m_sendLen = 0;
 
@@ -1057,12 +1055,10 @@ namespace EtcConfig
         {
             try
             {
-                bool bFlag = true;
-
                 // The order is required: select DF01, pass external authentication, then select
                 // each EF before writing it. A failure to enter or authenticate stops the erase. A
                 // failed write is reported and the next file is still erased.
-                bFlag = PubEnterDir(0xDF, 0x01);
+                bool bFlag = PubEnterDir(0xDF, 0x01);
                 if (!bFlag)
                 {
                     Accordtxt("进DF01失败!");
@@ -1215,7 +1211,6 @@ namespace EtcConfig
                 byte[] Sendbuf = new byte[SIZE];  //发送数据长度缓冲区，即需要发送的数据帧
                 int m_sendLen = 0;                //发送数据帧长度
                 byte[] recvbuf = new byte[SIZE];  //接收数据长度缓冲区，即接收到的数据帧
-                byte[] RecvBuf = new byte[SIZE];  //保存接收数据帧
                 int resendbufNum = 0;             //发送数据超时计数
                 int sendFailNum = 0;              //请求指令发送失败计数
                 int requestNum = 0;               //请求指令发送次数
@@ -1306,12 +1301,11 @@ namespace EtcConfig
 
                     if (resend_Length > 0)                                   //接受到数据则处理数据帧
                     {
-                        int m_state = 0;
                         // RecvDataPro turns each reply into a state. 0 means a bad frame, so the
                         // last frame is resent. 1 asks for the next block at g_Cur_BlockIndex. 2
                         // means every block is done, so the finish frame is sent. 3 means the unit
                         // confirmed success. Any other value ends the loop.
-                        m_state = RecvDataPro(g_updataRecvBuf, g_updataRecvLen);
+                        int m_state = RecvDataPro(g_updataRecvBuf, g_updataRecvLen);
                         if (m_state == 0)//升级数据帧错误
                         {
                             Thread.Sleep(200);
@@ -1414,7 +1408,7 @@ namespace EtcConfig
                 // reply is not taken as the answer to this frame.
                 m_CommRecvEvent.Reset();
                 Accordtxt("未收到回复，重新发送帧:");
-                bool m_flag = DataSend(Sendbuf, Sendlen, "重新发送帧");
+                DataSend(Sendbuf, Sendlen, "重新发送帧");
             }
             catch (Exception ex)
             {

@@ -50,7 +50,6 @@ namespace EtcConfig
                             // digits leaves "1700000000".
                             string timeStamp = toNow.Ticks.ToString();
                             timeStamp = timeStamp.Substring(0, timeStamp.Length - 7);
-                            byte[] buf = new byte[7];
                             // The second count must fit in Int32. ToInt32 throws on a larger
                             // value, and the catch then logs it with no reply sent.
                             Int32 iTimestamp = System.Convert.ToInt32(timeStamp);
@@ -64,7 +63,7 @@ namespace EtcConfig
                             SendBuf[nBufIndex++] = (byte)(iTimestamp & 0xff);
 
                             //添加时间
-                            buf = Global.String_to_hex(nowTime.ToString("yyyyMMddHHmmss"), 7);
+                            byte[] buf = Global.String_to_hex(nowTime.ToString("yyyyMMddHHmmss"), 7);
                             SendBuf[nBufIndex++] = buf[0];
                             SendBuf[nBufIndex++] = buf[1];
                             SendBuf[nBufIndex++] = buf[2];
@@ -236,7 +235,6 @@ namespace EtcConfig
                         // second. Only the success branch writes it.
                         DateTime now1 = DateTime.Now;
                         DateTime nowTime1 = DateTime.Parse(now1.ToString());
-                        byte[] buf1 = new byte[7];
                         nBufIndex = 0;
                         if (buff[8] != 0)
                         {
@@ -279,7 +277,7 @@ namespace EtcConfig
                             SendBuf[nBufIndex++] = 0x00;
                             SendBuf[nBufIndex++] = 0x00;
 
-                            buf1 = Global.String_to_hex(nowTime1.ToString("yyyyMMddHHmmss"), 7);
+                            byte[] buf1 = Global.String_to_hex(nowTime1.ToString("yyyyMMddHHmmss"), 7);
                             SendBuf[nBufIndex++] = buf1[0];
                             SendBuf[nBufIndex++] = buf1[1];
                             SendBuf[nBufIndex++] = buf1[2];
