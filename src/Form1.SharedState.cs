@@ -30,7 +30,7 @@ namespace EtcConfig
         /// Fixed 1024 * 200 = 204800 bytes; a longer file will not fit.
         /// </summary>
         static private byte[] g_SFileBuf = new byte[1024 * 200];
-        static private byte[] g_updataRecvBuf = new byte[1500];
+        static private byte[] g_updataRecvBuf = new byte[SIZE];
 
         //公共
         public static ManualResetEvent m_WaitPubEvent = new ManualResetEvent(true);
