@@ -43,8 +43,8 @@ namespace EtcConfig
                         return false;
                     }
                     // Block count is the file length divided by BLOCKSIZE, rounded up; for
-                    // example, with a block size of 1024, a 3000-byte file gives 2 full blocks
-                    // plus 1 partial block, so 3 blocks.
+                    // example, with a block size of 200, a 3100-byte file gives 15 full blocks
+                    // plus 1 partial block, so 16 blocks.
                     g_total_block = g_fileLength / BLOCKSIZE;
                     if ((g_fileLength % BLOCKSIZE) > 0)  //取整加一
                         g_total_block++;

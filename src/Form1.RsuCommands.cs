@@ -1180,8 +1180,8 @@ namespace EtcConfig
                         return;//打开失败
                     }
                 }
-                // The block count rounds up. With a block size of 1024, a file of 2500 bytes gives
-                // 2 full blocks plus 1 partial block, 3 in all.
+                // The block count rounds up. With a block size of 200, a file of 2500 bytes gives
+                // 12 full blocks plus 1 partial block, 13 in all.
                 g_total_block = g_fileLength / BLOCKSIZE;
                 if ((g_fileLength % BLOCKSIZE) > 0)//全扇区计算
                     g_total_block++;
