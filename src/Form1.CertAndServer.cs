@@ -19,7 +19,7 @@ namespace EtcConfig
     {
         /// <summary>
         /// Checks that the selected file is a roadside-unit image, loads it into the shared buffers
-        /// and starts the receive thread. It then waits for the update and restart, and reconnects
+        /// and starts the update thread. It then waits for the update and restart, and reconnects
         /// over TCP. Returns true only when the reconnect is seen within the polling window.
         /// </summary>
         public bool OneKeyConfigUpdate()
@@ -30,10 +30,10 @@ namespace EtcConfig
                 //读取更新文件
                 if (g_ShowFilePath.Contains("WER-") == true)  //判断是否是路侧设备程序,更新文件名含有WER-  
                 {
-                    string Complxtopath = System.IO.Path.GetFileName(g_ShowFilePath);
-                    byte[] temp3 = System.Text.Encoding.Default.GetBytes(Complxtopath);
-                    g_pemnumelen = temp3.Length;
-                    Array.Copy(temp3, g_SPEMFilenameBuf, g_pemnumelen);
+                    string fileName = System.IO.Path.GetFileName(g_ShowFilePath);
+                    byte[] fileNameBytes = System.Text.Encoding.Default.GetBytes(fileName);
+                    g_pemnumelen = fileNameBytes.Length;
+                    Array.Copy(fileNameBytes, g_SPEMFilenameBuf, g_pemnumelen);
                     g_SFileBuf = File.ReadAllBytes(g_ShowFilePath);
                     g_fileLength = g_SFileBuf.Length;
                     // Files over FSIZE are refused before any block is counted or sent.
@@ -62,12 +62,12 @@ namespace EtcConfig
 
                 //enter update
                 this.Btn_Update.Text = "停止更新";
-                // The three events are reset before the receive thread starts, so a signal left
+                // The three events are reset before the update thread starts, so a signal left
                 // over from an earlier run cannot be taken as part of this one.
                 m_CommRecvEvent.Reset();
                 m_RequestEvent.Reset();
                 m_FinishEvent.Reset();
-                TDUpdate = new Thread(RecvThread);
+                TDUpdate = new Thread(UpdateThread);
                 TDUpdate.IsBackground = true;
                 TDUpdate.Start();
                 //等待盘古更新完成以及自动重启
@@ -168,11 +168,11 @@ namespace EtcConfig
             try
             {
                 byte[] sendbuf = new byte[128];
-                int lenth = 0;
-                string Complxtopath = System.IO.Path.GetFileName(CertPath);
-                byte[] temp3 = System.Text.Encoding.Default.GetBytes(Complxtopath);
-                g_pemnumelen = temp3.Length;
-                Array.Copy(temp3, g_SPEMFilenameBuf, g_pemnumelen);
+                int length = 0;
+                string fileName = System.IO.Path.GetFileName(CertPath);
+                byte[] fileNameBytes = System.Text.Encoding.Default.GetBytes(fileName);
+                g_pemnumelen = fileNameBytes.Length;
+                Array.Copy(fileNameBytes, g_SPEMFilenameBuf, g_pemnumelen);
                 g_SPEMFileBuf = File.ReadAllBytes(CertPath);
                 g_PEMLength = g_SPEMFileBuf.Length;
                 // Certificates larger than 20480 bytes are refused before the receive thread is
@@ -197,14 +197,14 @@ namespace EtcConfig
                     // set before sending so the answer is matched to the right step.
                     g_CertRecFlag = 2;//删除证书
                     m_SetEvent.Reset();
-                    DataGroup.DelCert(ref sendbuf, ref lenth);
-                    DataSend(sendbuf, lenth, "");
+                    DataGroup.DelCert(ref sendbuf, ref length);
+                    DataSend(sendbuf, length, "");
                     if (m_SetEvent.WaitOne(5000, true))
                     {
                         g_CertRecFlag = 1;//上传证书
                         m_SetEvent.Reset();
-                        DataGroup.UploadCert(ref sendbuf, ref lenth, g_pemnumelen, g_SPEMFilenameBuf);
-                        DataSend(sendbuf, lenth, "");//这里未写发送的十六进制
+                        DataGroup.UploadCert(ref sendbuf, ref length, g_pemnumelen, g_SPEMFilenameBuf);
+                        DataSend(sendbuf, length, "");//这里未写发送的十六进制
                         if (m_SetEvent.WaitOne(5000, true))
                             return true;
                     }

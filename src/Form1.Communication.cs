@@ -69,7 +69,7 @@ namespace EtcConfig
                 int g_CertRecFlag = 0;         // 记录证书升级的阶段，进入就设置为1，依次向前推进
                 int g_4Gport = 0;          // 4G更新的端口号
                 string g_4GUrl = "";            // 4G更新的URL地址
-                int g_ii = 0;                  // 添加和验证4G证书、密钥、根、服务器时所发的包的包的计数器
+                int g_PEMPackIndex = 0;                  // 添加和验证4G证书、密钥、根、服务器时所发的包的包的计数器
 
                 string g_FilePath = @"c:\";      //文件路径
                 #endregion

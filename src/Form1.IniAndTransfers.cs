@@ -196,7 +196,7 @@ namespace EtcConfig
                     m_CommRecvEvent.Reset();
                     m_RequestEvent.Reset();
                     m_FinishEvent.Reset();
-                    TDUpdate = new Thread(RecvThread);
+                    TDUpdate = new Thread(UpdateThread);
                     TDUpdate.IsBackground = true;
                     TDUpdate.Start();
                 }
@@ -238,21 +238,21 @@ namespace EtcConfig
                     return;
                 }
 
-                for (g_ii = 0; g_ii * packSize < g_PEMLength; g_ii++)
+                for (g_PEMPackIndex = 0; g_PEMPackIndex * packSize < g_PEMLength; g_PEMPackIndex++)
                 {
-                    int count = Math.Min(packSize, g_PEMLength - g_ii * packSize);
+                    int count = Math.Min(packSize, g_PEMLength - g_PEMPackIndex * packSize);
                     len = 0;
                     buf[len++] = (byte)cmd;
                     buf[len++] = (byte)subData;
-                    buf[len++] = (byte)(g_ii >> 8);
-                    buf[len++] = (byte)g_ii;
+                    buf[len++] = (byte)(g_PEMPackIndex >> 8);
+                    buf[len++] = (byte)g_PEMPackIndex;
                     buf[len++] = (byte)count;
-                    Array.Copy(g_SPEMFileBuf, g_ii * packSize, buf, len, count);
+                    Array.Copy(g_SPEMFileBuf, g_PEMPackIndex * packSize, buf, len, count);
                     len += count;
                     m_PCommRecvEvent.Reset();
                     if (!DataSend(buf, len, "") || !m_PCommRecvEvent.WaitOne(3000, true))
                     {
-                        Accordtxt("证书数据包" + (g_ii + 1).ToString() + "无应答!");
+                        Accordtxt("证书数据包" + (g_PEMPackIndex + 1).ToString() + "无应答!");
                         return;
                     }
                 }

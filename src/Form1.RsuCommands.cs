@@ -131,24 +131,24 @@ namespace EtcConfig
         {
             try
             {
-                Socket m_SokcListen = new Socket(AddressFamily.InterNetwork, SocketType.Dgram, ProtocolType.Udp);//新建一个UDP套节字
+                Socket m_SockListen = new Socket(AddressFamily.InterNetwork, SocketType.Dgram, ProtocolType.Udp);//新建一个UDP套节字
 
                 // Units answer on port 19999 from any local interface, while requests go out on
                 // port 3001.
                 IPEndPoint m_IpPort = new IPEndPoint(IPAddress.Any, 19999);//本地监听端口填19999
                 EndPoint m_EptPeer = m_IpPort;
-                m_SokcListen.Bind(m_IpPort);//将套接字绑定到一个本地地址和端口
+                m_SockListen.Bind(m_IpPort);//将套接字绑定到一个本地地址和端口
 
                 byte[] buffer = new byte[256];//创建一个 Byte 型 UDP 套接字接收缓冲区
                 byte[] ipbuf = new byte[6];//接收IP缓冲区
                 int iplen = 34;            //收到IP数据包字节长度为34
                 byte[] t_Buf = new byte[iplen];//缓冲区34字节
-                bool tab = false;
+                bool differ = false;
                 while (g_KeepSearchIP)
                 {
                     try
                     {
-                        int length = m_SokcListen.ReceiveFrom(buffer, ref m_EptPeer);
+                        int length = m_SockListen.ReceiveFrom(buffer, ref m_EptPeer);
                         if (length > 0)
                         {
                             int len = Communicate.Check(buffer, length);
@@ -161,20 +161,20 @@ namespace EtcConfig
                                 bool repeat = false;
                                 for (int i = 0; i < g_SearchIPSum; i++)
                                 {
-                                    tab = false;
+                                    differ = false;
                                     for (int j = 0; j < iplen; j++)
                                     {
-                                        // tab becomes true as soon as one byte differs. A stored
+                                        // differ becomes true as soon as one byte differs. A stored
                                         // row where no byte differs marks the reply as a repeat.
                                         if (g_SearchIP[i, j] != t_Buf[j])
                                         {
-                                            tab = true;
+                                            differ = true;
                                             break;
                                         }
                                     }
-                                    if (tab == false)
+                                    if (differ == false)
                                     {
-                                        tab = false;
+                                        differ = false;
                                         repeat = true;
                                         break;
                                     }
@@ -239,8 +239,8 @@ namespace EtcConfig
                         Accordtxt("IP搜索接收异常!");
                         try
                         {
-                            m_SokcListen.Shutdown(SocketShutdown.Both);
-                            m_SokcListen.Close();
+                            m_SockListen.Shutdown(SocketShutdown.Both);
+                            m_SockListen.Close();
                         }
                         catch (Exception)
                         {
@@ -290,7 +290,7 @@ namespace EtcConfig
             {
                 byte[] Buf = new byte[128];
                 int m_sendLen = 0;
-                bool IF = false;
+                bool bFlag = false;
                 // The event is reset before each query, so an old signal is not counted. Queries
                 // run in the order software (B1), boot (B3), hardware (B2), each waiting 1 s. The
                 // chain stops at the first timeout.
@@ -310,8 +310,8 @@ namespace EtcConfig
                     Buf[m_sendLen++] = 0xEA;
                     Buf[m_sendLen++] = 0xB3;
 
-                    IF = DataSend(Buf, m_sendLen, "");
-                    if (!IF)
+                    bFlag = DataSend(Buf, m_sendLen, "");
+                    if (!bFlag)
                     {
                         return;
                     }
@@ -323,8 +323,8 @@ namespace EtcConfig
                         Buf[m_sendLen++] = 0xEA;
                         Buf[m_sendLen++] = 0xB2;
 
-                        IF = DataSend(Buf, m_sendLen, "");
-                        if (!IF)
+                        bFlag = DataSend(Buf, m_sendLen, "");
+                        if (!bFlag)
                         {
                             return;
                         }
@@ -562,8 +562,8 @@ namespace EtcConfig
 
                 /// RSU工作模式
                 DataGroup.RSUWorkMode(ref Buf, ref m_sendLen, Cbx_RSUWorkMode.SelectedIndex);
-                bool IF = DataSend(Buf, m_sendLen, "");
-                if (!IF)
+                bool bFlag = DataSend(Buf, m_sendLen, "");
+                if (!bFlag)
                 {
                     return;
                 }
@@ -579,8 +579,8 @@ namespace EtcConfig
 
                 /// Debug模式
                 DataGroup.DebugMode(ref Buf, ref m_sendLen, Cbx_DebugMode.SelectedIndex);
-                IF = DataSend(Buf, m_sendLen, "");
-                if (!IF)
+                bFlag = DataSend(Buf, m_sendLen, "");
+                if (!bFlag)
                 {
                     return;
                 }
@@ -595,8 +595,8 @@ namespace EtcConfig
                 }
                 /// check mac2
                 DataGroup.CheckMac2(ref Buf, ref m_sendLen, Cbx_CheckMac2.SelectedIndex);
-                IF = DataSend(Buf, m_sendLen, "");
-                if (!IF)
+                bFlag = DataSend(Buf, m_sendLen, "");
+                if (!bFlag)
                 {
                     return;
                 }
@@ -612,8 +612,8 @@ namespace EtcConfig
 
                 /// check esam
                 DataGroup.CheckEsam(ref Buf, ref m_sendLen, Cbx_CheckEsam.SelectedIndex);
-                IF = DataSend(Buf, m_sendLen, "");
-                if (!IF)
+                bFlag = DataSend(Buf, m_sendLen, "");
+                if (!bFlag)
                 {
                     return;
                 }
@@ -629,8 +629,8 @@ namespace EtcConfig
 
                 /// change bid
                 DataGroup.ChangeBID(ref Buf, ref m_sendLen, Cbx_ChangeBID.SelectedIndex);
-                IF = DataSend(Buf, m_sendLen, "");
-                if (!IF)
+                bFlag = DataSend(Buf, m_sendLen, "");
+                if (!bFlag)
                 {
                     return;
                 }
@@ -646,8 +646,8 @@ namespace EtcConfig
 
                 /// 主控模式
                 DataGroup.TransCrlMode(ref Buf, ref m_sendLen, Cbx_TransCrlMode.SelectedIndex);
-                IF = DataSend(Buf, m_sendLen, "");
-                if (!IF)
+                bFlag = DataSend(Buf, m_sendLen, "");
+                if (!bFlag)
                 {
                     return;
                 }
@@ -662,8 +662,8 @@ namespace EtcConfig
                 }
                 /// 单元交易模式
                 DataGroup.UnitTradeMode(ref Buf, ref m_sendLen, Cbx_UnitTradeMode.SelectedIndex);
-                IF = DataSend(Buf, m_sendLen, "");
-                if (!IF)
+                bFlag = DataSend(Buf, m_sendLen, "");
+                if (!bFlag)
                 {
                     return;
                 }
@@ -713,7 +713,7 @@ namespace EtcConfig
                 int checknum = 1;
                 byte[] Buf = new byte[128];
                 int m_sendLen = 0;
-                bool IF = false;
+                bool bFlag = false;
 
                 #region 获取MAC匹配测试
                 m_FindEvent.Reset();
@@ -732,8 +732,8 @@ namespace EtcConfig
                 byte[] DATA = new byte[6];
                 // MAC is read from EF offset 38, 6 bytes. If the read fails, DATA stays all zero
                 // and is still compared with the text box.
-                IF = PubReadEFData(38, 6, ref DATA);
-                if (IF)
+                bFlag = PubReadEFData(38, 6, ref DATA);
+                if (bFlag)
                 {
                     Accordtxt("读取1280中MAC为：" + Global.ByteToString(DATA, 0, 6));
                 }
@@ -758,8 +758,8 @@ namespace EtcConfig
                 #region 获取SN匹配测试
                 m_FindEvent.Reset();
                 byte[] SN = new byte[16];
-                IF = PubReadEFData(1, 16, ref SN);
-                if (IF)
+                bFlag = PubReadEFData(1, 16, ref SN);
+                if (bFlag)
                 {
                     Accordtxt("读取SN号为：" + System.Text.Encoding.ASCII.GetString(SN, 0, 16));
                 }
@@ -809,15 +809,15 @@ namespace EtcConfig
                 }
 
                 byte[] DATA2 = new byte[1];
-                IF = PubReadEFData(37, 1, ref DATA2);
-                if (IF)
+                bFlag = PubReadEFData(37, 1, ref DATA2);
+                if (bFlag)
                 {
                     Accordtxt("读取出厂标定发射功率为：" + DATA2[0]);
                 }
 
                 // A match needs the calibrated value read back and equal to the level the query
                 // put into the combo box.
-                if (IF && DATA2[0] <= 0x1F && DATA2[0] == Cbx_TransPowerL.SelectedIndex)
+                if (bFlag && DATA2[0] <= 0x1F && DATA2[0] == Cbx_TransPowerL.SelectedIndex)
                 {
                     CheckInfo[checknum++, 1] = "匹配";
                     Accordtxt("发射功率匹配成功!");
@@ -1204,7 +1204,7 @@ namespace EtcConfig
         /// <summary>
         /// 更新文件
         /// </summary>
-        private void RecvThread()
+        private void UpdateThread()
         {
             try
             {
@@ -1215,7 +1215,7 @@ namespace EtcConfig
                 int sendFailNum = 0;              //请求指令发送失败计数
                 int requestNum = 0;               //请求指令发送次数
                 int count = 0;                    //成功发送数据帧数
-                string QmessageS = "";             //输出
+                string message = "";             //输出
                 bool bFlag = false;               //发送数据标志
 
                 // Keeps requesting update mode until m_RequestEvent fires. Over the serial port
@@ -1273,8 +1273,8 @@ namespace EtcConfig
 
                 if (bFlag)
                 {
-                    QmessageS = "\r\n" + "发送开始更新控制器程序帧——TCP";
-                    Accordtxt(QmessageS);
+                    message = "\r\n" + "发送开始更新控制器程序帧——TCP";
+                    Accordtxt(message);
                     count++;
                 }
                 else
@@ -1322,10 +1322,10 @@ namespace EtcConfig
                             }
                             else
                             {
-                                QmessageS = "发送更新控制器程序帧，更新数据包";
-                                QmessageS += (g_Cur_BlockIndex + 1).ToString();
-                                QmessageS += ":" + "\r\n";
-                                Accordtxt(QmessageS);
+                                message = "发送更新控制器程序帧，更新数据包";
+                                message += (g_Cur_BlockIndex + 1).ToString();
+                                message += ":" + "\r\n";
+                                Accordtxt(message);
                             }
 
                             // The bar moves on each data-frame reply, even when the send just
@@ -1349,9 +1349,9 @@ namespace EtcConfig
                             Btn_RoadOpen.Enabled  = true;
                             Cbo_Road.Enabled = true;
 
-                            QmessageS = "程序更新成功" + "\r\n";
-                            Log.WriteLogs("", QmessageS);
-                            Accordtxt(QmessageS);
+                            message = "程序更新成功" + "\r\n";
+                            Log.WriteLogs("", message);
+                            Accordtxt(message);
 
                             Prg_Update.Value = 0;
                             m_WaitEvent.Set();
