@@ -427,7 +427,7 @@ namespace EtcConfig
                 // The status text is computed before the switch so that every "…设置" case below can
                 // append it. Cases that do not use it, such as 0xB6, 0xC3, 0xD0, 0xE3 and 0xE4,
                 // read buff[5] onward with their own layout instead.
-                string strSetIPResult ="";
+                string strSetResult ="";
                 
 				if (buff[4] == 0xEE || buff[4] == 0x01 || buff[4] == 0x02 || buff[4] == 0x03 || buff[4] == 0x04 || buff[4] == 0x05
 				    || buff[4] == 0x06 || buff[4] == 0x07 || buff[4] == 0x08 || buff[4] == 0x09 || buff[4] == 0xB0 || buff[4] == 0xB1
@@ -439,13 +439,13 @@ namespace EtcConfig
                     // as a plain failure.
                     long intSetResult = (long)buff[5]<<24 | (long)buff[6]<<16 | (long)buff[7]<<8 | (long)buff[8];
                     if(intSetResult ==0)
-                        strSetIPResult  ="成功\r\n";
+                        strSetResult  ="成功\r\n";
                     else if(intSetResult ==2)
-                        strSetIPResult  ="超过预设范围或同步类型不匹配\r\n";
+                        strSetResult  ="超过预设范围或同步类型不匹配\r\n";
                     else if(intSetResult ==3)
-                        strSetIPResult  ="指令执行失败，错误码 03\r\n";
+                        strSetResult  ="指令执行失败，错误码 03\r\n";
                     else
-                        strSetIPResult  ="失败\r\n";
+                        strSetResult  ="失败\r\n";
                 }
 				else
 				{
@@ -455,11 +455,11 @@ namespace EtcConfig
 					// example 00 02 00 02.
 					int intSetResult =buff[5] | buff[6] | buff[7] | buff[8];
 					if(intSetResult ==0)
-                        strSetIPResult  ="成功";
+                        strSetResult  ="成功";
 					else if(intSetResult ==2)
-                        strSetIPResult  ="超过预设范围";
+                        strSetResult  ="超过预设范围";
 					else
-                        strSetIPResult  ="设置失败";
+                        strSetResult  ="设置失败";
 				}
             	// Dispatch on the command byte at offset 4. Codes with no case fall through to
             	// default and log nothing.
@@ -469,13 +469,13 @@ namespace EtcConfig
 						Accordtxt("执行失败\r\n控制器不处于RSU天线测试模式");
                         break;
                     case 0x01:
-                        Accordtxt("发送载波控制设置" + strSetIPResult);
+                        Accordtxt("发送载波控制设置" + strSetResult);
                         break;
                     case 0x02:
-                        Accordtxt("RSU发送511随机设置" + strSetIPResult);
+                        Accordtxt("RSU发送511随机设置" + strSetResult);
                         break;
                     case 0x03:
-						Accordtxt("调制度设置" + strSetIPResult);
+						Accordtxt("调制度设置" + strSetResult);
 						// Among these codes, only the modulation reply (0x03) releases m_SetEvent,
 						// whatever the status. A caller waiting on m_SetEvent after any other RSU
 						// command gets no signal from here.
@@ -484,31 +484,31 @@ namespace EtcConfig
                     case 0x04: 
                         break;
                     case 0x05:
-                        Accordtxt("RSU带14K发送数据设置" + strSetIPResult);
+                        Accordtxt("RSU带14K发送数据设置" + strSetResult);
                         break;
                     case 0x06:
-                        Accordtxt("连续发送BST设置" + strSetIPResult);
+                        Accordtxt("连续发送BST设置" + strSetResult);
                         break;
                     case 0x07:
-                        Accordtxt("使RSU进入接收状态设置" + strSetIPResult);
+                        Accordtxt("使RSU进入接收状态设置" + strSetResult);
                         break;
                     case 0x08:
-                        Accordtxt("使RSU发送55随机（方波）设置" + strSetIPResult);
+                        Accordtxt("使RSU发送55随机（方波）设置" + strSetResult);
                         break;
                     case 0x09:
-                        Accordtxt("停止发送BST设置" + strSetIPResult);
+                        Accordtxt("停止发送BST设置" + strSetResult);
                         break;
                     case 0xB0: 
-                        Accordtxt("功率等级设置" + strSetIPResult);
+                        Accordtxt("功率等级设置" + strSetResult);
                         break; 
                     case 0xB1: 
-                        Accordtxt("接收灵敏度设置" + strSetIPResult);
+                        Accordtxt("接收灵敏度设置" + strSetResult);
                         break;
                     case 0xB2: 
-                        Accordtxt("切换到信道0设置" + strSetIPResult);
+                        Accordtxt("切换到信道0设置" + strSetResult);
                         break;
                     case 0xB3: 
-                        Accordtxt("切换到信道1设置" + strSetIPResult);
+                        Accordtxt("切换到信道1设置" + strSetResult);
                         break;
                     // 0xB6 is a status dump with a fixed layout. Single bytes and big-endian
                     // 16-bit pairs run from buff[5] to buff[24], so the reply must be at least 25
@@ -552,40 +552,40 @@ namespace EtcConfig
 
                         break;
                     case 0xB7: 
-                        Accordtxt("接收灵敏度标定设置" + strSetIPResult);
+                        Accordtxt("接收灵敏度标定设置" + strSetResult);
                         break;
                     case 0xB8: 
-                        Accordtxt("功率递增设置" + strSetIPResult);
+                        Accordtxt("功率递增设置" + strSetResult);
                         break;
                     case 0xB9: 
-                        Accordtxt("功率递减设置" + strSetIPResult);
+                        Accordtxt("功率递减设置" + strSetResult);
                         break;
                     case 0xBA: 
-                        Accordtxt("接收灵敏度递增0.5dBm设置" + strSetIPResult);
+                        Accordtxt("接收灵敏度递增0.5dBm设置" + strSetResult);
                         break;
                     case 0xBB: 
-                        Accordtxt("接收灵敏度递减0.5dBm设置" +  strSetIPResult);
+                        Accordtxt("接收灵敏度递减0.5dBm设置" +  strSetResult);
                         break;
                     case 0xBC: 
-                        Accordtxt("执行功率标定设置" + strSetIPResult);
+                        Accordtxt("执行功率标定设置" + strSetResult);
                         break;
                     case 0xBD: 
-                        Accordtxt("关闭温度补偿设置" + strSetIPResult);
+                        Accordtxt("关闭温度补偿设置" + strSetResult);
                         break;
                     case 0xBE: 
-                        Accordtxt("使能温度补偿设置" + strSetIPResult);
+                        Accordtxt("使能温度补偿设置" + strSetResult);
                         break;
                     case 0xBF: 
-                        Accordtxt("功率标定点设置" + strSetIPResult);
+                        Accordtxt("功率标定点设置" + strSetResult);
                         break;
                     case 0xC0: 
-                        Accordtxt("RSU射频盒ID设置" + strSetIPResult);
+                        Accordtxt("RSU射频盒ID设置" + strSetResult);
                         break;      
                     case 0xC1: 
-                        Accordtxt("功率标定点设置" + strSetIPResult);
+                        Accordtxt("功率标定点设置" + strSetResult);
                         break;
                     case 0xC2: 
-                        Accordtxt("解射频盒参数绑定设置" + strSetIPResult);
+                        Accordtxt("解射频盒参数绑定设置" + strSetResult);
                         break;
                     case 0xC3: 
                         // In the 0xC3 reply, buff[5] is a mode byte and not a status: 0x05 means
@@ -603,7 +603,7 @@ namespace EtcConfig
                         Accordtxt("射频板温度为: " + Global.ByteToString(buff, 5, 2));
                         break;
                     case 0xD2:  //射频温度标定
-                        Accordtxt("射频温度标定" + strSetIPResult);
+                        Accordtxt("射频温度标定" + strSetResult);
                         break;
 						case 0xE3: 
 						// In the 0xE3 and 0xE4 replies, only buff[5] is examined, and zero is the
@@ -620,7 +620,7 @@ namespace EtcConfig
 							Accordtxt("RSU的解码来源为DBF");
                         break;
 					case 0xC4: 
-					 	Accordtxt("射频盒接收门限状态设置" + strSetIPResult);
+					 	Accordtxt("射频盒接收门限状态设置" + strSetResult);
                         break;
                     default:
                         break;
@@ -650,19 +650,19 @@ namespace EtcConfig
                         break;
                     case 0x01:
                         {
-                            string aa = "\r\n服务器参数IP地址： ";
-                            aa += Global.ByteToIP(buff, 11);
-                            aa += "\r\n服务器参数端口号： ";
+                            string temp = "\r\n服务器参数IP地址： ";
+                            temp += Global.ByteToIP(buff, 11);
+                            temp += "\r\n服务器参数端口号： ";
                             // The port is big-endian in buff[15..16], and the IP address comes
                             // from offset 11 via Global.ByteToIP. For example, port bytes 1F 90
                             // give 8080.
-                            int j = ((buff[15] << 8) + (buff[16]));
-                            aa += j.ToString();
-                            Accordtxt(aa);
+                            int port = ((buff[15] << 8) + (buff[16]));
+                            temp += port.ToString();
+                            Accordtxt(temp);
                             // The received address and port are copied into the text boxes so the
                             // user can edit and send them back.
                             Tbx_AccountIP.Text = Global.ByteToIP(buff, 11);
-                            Tbx_AccountPort.Text = j.ToString();
+                            Tbx_AccountPort.Text = port.ToString();
                         }
                         break;
                     case 0x02:
@@ -687,21 +687,21 @@ namespace EtcConfig
                                 // The value text starts at offset 10 and is copied up to the first
                                 // '=' byte. i ends as the number of bytes copied, which is the
                                 // length decoded below. The copy is also bounded by the data end
-                                // (BCC and end byte excluded) and by the 256-byte buffer uu.
+                                // (BCC and end byte excluded) and by the 256-byte buffer valueBuf.
                                 int i = 0;
-                                byte[] uu = new byte[256];
-                                for (i = 0; i < clen - 12 && i < uu.Length; i++)
+                                byte[] valueBuf = new byte[256];
+                                for (i = 0; i < clen - 12 && i < valueBuf.Length; i++)
                                 {
                                     if (buff[i + 10] == '=')
                                     {
                                         break;
                                     }
-                                    uu[i] = buff[i + 10];
+                                    valueBuf[i] = buff[i + 10];
                                 }
                                 Accordtxt("读取529M参数成功!");
                                 // g_keynameANDvaluestr supplies the key name shown alongside the
                                 // value that was read back.
-                                Accordtxt(g_keynameANDvaluestr + " = " + System.Text.Encoding.ASCII.GetString(uu, 0, i));
+                                Accordtxt(g_keynameANDvaluestr + " = " + System.Text.Encoding.ASCII.GetString(valueBuf, 0, i));
                                 m_Wait529MEvent.Set();
                             }
                             else
@@ -796,7 +796,7 @@ namespace EtcConfig
         {
             try
             {
-                string aa = "";
+                string temp = "";
                 switch (buff[4])
                 {
                     case 0x01:
@@ -812,52 +812,52 @@ namespace EtcConfig
                         // 13, the site number at 19, the three one-byte flags at 22, 23 and 24,
                         // the name at 25..34, and the cooperation flag at 35.
                         int read_pos = 0;
-                        aa = "\r\n    商圈编号： ";
+                        temp = "\r\n    商圈编号： ";
                         read_pos = 9;
                         // Encoding.Default is the system ANSI code page, so non-ASCII site names
                         // decode according to the local Windows settings.
-                        aa += System.Text.Encoding.Default.GetString(buff, read_pos, buff[5]);
+                        temp += System.Text.Encoding.Default.GetString(buff, read_pos, buff[5]);
                         Tbx_MergroupNo.Text = System.Text.Encoding.Default.GetString(buff, read_pos, buff[5]);
-                        aa += "\r\n    商户编号： ";
+                        temp += "\r\n    商户编号： ";
                         read_pos += buff[5];
-                        aa += System.Text.Encoding.Default.GetString(buff, read_pos, buff[6]);
+                        temp += System.Text.Encoding.Default.GetString(buff, read_pos, buff[6]);
                         Tbx_MerchantNo.Text = System.Text.Encoding.Default.GetString(buff, read_pos, buff[6]);
-                        aa += "\r\n    站点编号： ";
+                        temp += "\r\n    站点编号： ";
                         read_pos += buff[6];
-                        aa += System.Text.Encoding.Default.GetString(buff, read_pos, buff[7]);
+                        temp += System.Text.Encoding.Default.GetString(buff, read_pos, buff[7]);
                         Tbx_SiteNo.Text = System.Text.Encoding.Default.GetString(buff, read_pos, buff[7]);
-                        aa += "\r\n    场景类型： ";
+                        temp += "\r\n    场景类型： ";
                         read_pos += buff[7];
-                        aa += System.Text.Encoding.Default.GetString(buff, read_pos, 1);
+                        temp += System.Text.Encoding.Default.GetString(buff, read_pos, 1);
                         Tbx_SceneType.Text = System.Text.Encoding.Default.GetString(buff, read_pos, 1);
-                        aa += "\r\n  出入场标识： ";
+                        temp += "\r\n  出入场标识： ";
                         read_pos += 1;
-                        aa += System.Text.Encoding.Default.GetString(buff, read_pos, 1);
+                        temp += System.Text.Encoding.Default.GetString(buff, read_pos, 1);
                         Tbx_InOutFlag.Text = System.Text.Encoding.Default.GetString(buff, read_pos, 1);
-                        aa += "\r\n车辆识别方式： ";
+                        temp += "\r\n车辆识别方式： ";
                         read_pos += 1;
-                        aa += System.Text.Encoding.Default.GetString(buff, read_pos, 1);
+                        temp += System.Text.Encoding.Default.GetString(buff, read_pos, 1);
                         Tbx_PlateIdentifyType.Text = System.Text.Encoding.Default.GetString(buff, read_pos, 1);
-                        aa += "\r\n    站点名称： ";
+                        temp += "\r\n    站点名称： ";
                         read_pos += 1;
-                        aa += System.Text.Encoding.Default.GetString(buff, read_pos, buff[8]);
+                        temp += System.Text.Encoding.Default.GetString(buff, read_pos, buff[8]);
                         Tbx_SiteName.Text = System.Text.Encoding.Default.GetString(buff, read_pos, buff[8]);
-                        aa += "\r\n  合作方标识： ";
+                        temp += "\r\n  合作方标识： ";
                         read_pos += buff[8];
-                        aa += System.Text.Encoding.Default.GetString(buff, read_pos, 1);
+                        temp += System.Text.Encoding.Default.GetString(buff, read_pos, 1);
                         Tbx_CooperationId.Text = System.Text.Encoding.Default.GetString(buff, read_pos, 1);
-                        Accordtxt(aa);
+                        Accordtxt(temp);
                         break;
                     case 0x03:
                         Accordtxt("配置油站ID成功!");
                         m_SetEvent.Set();
                         break;
                     case 0x04:
-                        aa = "油站ID： ";
+                        temp = "油站ID： ";
                         // The station ID is fixed at six bytes from offset 5, with no status
                         // check.
-                        aa += System.Text.Encoding.Default.GetString(buff, 5, 6);
-                        Accordtxt(aa);
+                        temp += System.Text.Encoding.Default.GetString(buff, 5, 6);
+                        Accordtxt(temp);
                         Tbx_BusinessId.Text = System.Text.Encoding.Default.GetString(buff, 5, 6);
                         break;
                     default:
