@@ -24,7 +24,7 @@ namespace EtcConfig
             try
             {
                 byte[] SendBuf = new byte[1024];
-                byte[] packageold = new byte[12];
+                byte[] fieldBuf = new byte[12];
                 string temp = "";
                 int nBufIndex = 0;
                 // The frame type sits in byte 3. Each case reads fixed offsets, so a frame shorter
@@ -100,22 +100,22 @@ namespace EtcConfig
                         temp = "接收到B2车辆信息帧";
 
                         temp += "OBUID为：";
-                        // packageold is 12 bytes and reused for every field. Each copy overwrites
+                        // fieldBuf is 12 bytes and reused for every field. Each copy overwrites
                         // only the first n bytes, and only those n are turned into text.
-                        Array.Copy(buff, 4, packageold, 0, 4);
-                        temp += Global.Hex_to_string(packageold, 4);
+                        Array.Copy(buff, 4, fieldBuf, 0, 4);
+                        temp += Global.Hex_to_string(fieldBuf, 4);
 
                         temp += "\r\nOBU状态字节：";
-                        Array.Copy(buff, 34, packageold, 0, 2);
-                        temp += Global.Hex_to_string(packageold, 2);
+                        Array.Copy(buff, 34, fieldBuf, 0, 2);
+                        temp += Global.Hex_to_string(fieldBuf, 2);
 
                         temp += "\r\n发行商代码为：";
-                        Array.Copy(buff, 9, packageold, 0, 8);
-                        temp += Global.Hex_to_string(packageold, 8);
+                        Array.Copy(buff, 9, fieldBuf, 0, 8);
+                        temp += Global.Hex_to_string(fieldBuf, 8);
 
                         temp += "\r\n应用序列号为：";
-                        Array.Copy(buff, 17, packageold, 0, 8);
-                        temp += Global.Hex_to_string(packageold, 8);
+                        Array.Copy(buff, 17, fieldBuf, 0, 8);
+                        temp += Global.Hex_to_string(fieldBuf, 8);
 
                         temp += "\r\n车牌信息为：";
                         // The plate is read as 12 UTF-8 bytes from offset 48. Trailing padding
@@ -368,12 +368,12 @@ namespace EtcConfig
                             temp += "OBU其它异常\r\n";
                         }
                         temp += "OBUID为：";
-                        Array.Copy(buff, 9, packageold, 0, 4);
-                        temp += Global.Hex_to_string(packageold, 4);
+                        Array.Copy(buff, 9, fieldBuf, 0, 4);
+                        temp += Global.Hex_to_string(fieldBuf, 4);
 
                         temp += "\r\nIC卡卡号为：";
-                        Array.Copy(buff, 13, packageold, 0, 8);
-                        temp += Global.Hex_to_string(packageold, 8);
+                        Array.Copy(buff, 13, fieldBuf, 0, 8);
+                        temp += Global.Hex_to_string(fieldBuf, 8);
 
                         temp += "\r\n车牌信息为：";
                         // The plate here is 12 UTF-8 bytes from offset 22, a different position
