@@ -716,7 +716,7 @@ namespace EtcConfig
             try
             {
                 byte[] cmd = new byte[128];
-                int nConut = 0;
+                int nCount = 0;
                 string[] ip, gat;
 
                 String mIP = Tbx_IPAddress.Text;
@@ -747,15 +747,15 @@ namespace EtcConfig
                 byte[] SubNetMask = SubNet.GetAddressBytes();
                 byte[] GateWay = Gateway.GetAddressBytes();
 
-                cmd[nConut++] = 0xea;
-                cmd[nConut++] = 0xc1;
-                Array.Copy(IPaddr, 0, cmd, nConut, 4);
-                Array.Copy(SubNetMask, 0, cmd, nConut + 4, 4);
-                Array.Copy(GateWay, 0, cmd, nConut + 8, 4);
-                // nConut is advanced by the 12 address bytes here, because the three copies use
+                cmd[nCount++] = 0xea;
+                cmd[nCount++] = 0xc1;
+                Array.Copy(IPaddr, 0, cmd, nCount, 4);
+                Array.Copy(SubNetMask, 0, cmd, nCount + 4, 4);
+                Array.Copy(GateWay, 0, cmd, nCount + 8, 4);
+                // nCount is advanced by the 12 address bytes here, because the three copies use
                 // offsets from it rather than incrementing it.
-                nConut += 12;
-                DataSend(cmd, nConut, "设置天线IP发送完成");
+                nCount += 12;
+                DataSend(cmd, nCount, "设置天线IP发送完成");
                 // Once the antenna takes the new address, the current TCP session no longer
                 // matches it. In network mode the buttons are therefore reset so the operator
                 // reconnects, using the new IP.

@@ -92,10 +92,10 @@ namespace EtcConfig
             try
             {
                 string path;
-                string FilePath = "ini File(*.ini)|*.ini; *.ini|All Files(*.*)|*.*||";
+                string filter = "ini File(*.ini)|*.ini; *.ini|All Files(*.*)|*.*||";
                 OpenFileDialog LoadFile = new OpenFileDialog();
                 LoadFile.InitialDirectory = g_FilePath;
-                LoadFile.Filter = FilePath;
+                LoadFile.Filter = filter;
                 LoadFile.RestoreDirectory = true;
                 LoadFile.FilterIndex = 1;
                 if (LoadFile.ShowDialog() == DialogResult.OK)
@@ -213,10 +213,10 @@ namespace EtcConfig
             try
             {
                 string path;
-                string FilePath = "Bin File(*.bin)|*.bin; *.bin|All Files(*.*)|*.*||";
+                string filter = "Bin File(*.bin)|*.bin; *.bin|All Files(*.*)|*.*||";
                 OpenFileDialog LoadFile = new OpenFileDialog();
                 LoadFile.InitialDirectory = g_FilePath;
-                LoadFile.Filter = FilePath;
+                LoadFile.Filter = filter;
                 LoadFile.RestoreDirectory = true;
                 LoadFile.FilterIndex = 1;
                 if (LoadFile.ShowDialog() == DialogResult.OK)
@@ -248,10 +248,10 @@ namespace EtcConfig
             try
             {
                 string path;
-                string FilePath = "All Files(*.*)|*.*|| ";
+                string filter = "All Files(*.*)|*.*|| ";
                 OpenFileDialog LoadFile = new OpenFileDialog();
                 LoadFile.InitialDirectory = g_FilePath;
-                LoadFile.Filter = FilePath;
+                LoadFile.Filter = filter;
                 LoadFile.RestoreDirectory = true;
                 LoadFile.FilterIndex = 1;
                 if (LoadFile.ShowDialog() == DialogResult.OK)
@@ -282,10 +282,10 @@ namespace EtcConfig
             try
             {
                 string path;
-                string FilePath = "All Files(*.*)|*.*|| ";
+                string filter = "All Files(*.*)|*.*|| ";
                 OpenFileDialog LoadFile = new OpenFileDialog();
                 LoadFile.InitialDirectory = g_FilePath;
-                LoadFile.Filter = FilePath;
+                LoadFile.Filter = filter;
                 LoadFile.RestoreDirectory = true;
                 LoadFile.FilterIndex = 1;
                 if (LoadFile.ShowDialog() == DialogResult.OK)
@@ -310,10 +310,10 @@ namespace EtcConfig
             try
             {
                 string path;
-                string FilePath = "All Files(*.*)|*.*|| ";
+                string filter = "All Files(*.*)|*.*|| ";
                 OpenFileDialog LoadFile = new OpenFileDialog();
                 LoadFile.InitialDirectory = g_FilePath;
-                LoadFile.Filter = FilePath;
+                LoadFile.Filter = filter;
                 LoadFile.RestoreDirectory = true;
                 LoadFile.FilterIndex = 1;
                 if (LoadFile.ShowDialog() == DialogResult.OK)
