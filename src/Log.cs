@@ -13,8 +13,8 @@ namespace EtcConfig
     {
         public static void WriteLogs(string type, string data)
         {
-            string nowpath = (@Environment.CurrentDirectory);
-            String rootname = (@Environment.CurrentDirectory) + @"\日志\";
+            string nowpath = Environment.CurrentDirectory;
+            String rootname = Environment.CurrentDirectory + @"\日志\";
 
             try
             {
