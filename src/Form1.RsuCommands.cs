@@ -140,7 +140,7 @@ namespace EtcConfig
                 m_SockListen.Bind(m_IpPort);//将套接字绑定到一个本地地址和端口
 
                 byte[] buffer = new byte[256];//创建一个 Byte 型 UDP 套接字接收缓冲区
-                byte[] ipbuf = new byte[6];//接收IP缓冲区
+                byte[] macbuf = new byte[6];//接收MAC缓冲区
                 int iplen = 34;            //收到IP数据包字节长度为34
                 byte[] t_Buf = new byte[iplen];//缓冲区34字节
                 bool differ = false;
@@ -198,8 +198,8 @@ namespace EtcConfig
                                 sit = sit + "  IP地址:" + Global.ByteToIP(buffer, 2) + "\r\n";
                                 sit = sit + "    子网:" + Global.ByteToIP(buffer, 6) + "\r\n";
                                 sit = sit + "    网关:" + Global.ByteToIP(buffer, 10) + "\r\n";
-                                Array.Copy(buffer, 14, ipbuf, 0, 6);
-                                sit = sit + " MAC地址:" + Global.Hex_to_string(ipbuf, 6) + "\r\n";
+                                Array.Copy(buffer, 14, macbuf, 0, 6);
+                                sit = sit + " MAC地址:" + Global.Hex_to_string(macbuf, 6) + "\r\n";
 
                                 // The SN is shown only when the checked payload is longer than 30
                                 // bytes. A shorter reply instead sets m_WaitEvent.
